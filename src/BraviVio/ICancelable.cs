@@ -1,0 +1,10 @@
+namespace BraviVio
+{
+    /// <summary>
+    /// A long running job that can be stopped.
+    /// </summary>
+    public interface ICancelable
+    {
+        void Cancel();
+    }
+}

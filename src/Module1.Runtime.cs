@@ -1,0 +1,424 @@
+using System;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Frees a block from NativeHeap.
+	/// </summary>
+	internal static unsafe void delete(void* _Ptr)
+	{
+		NativeHeap.Delete(_Ptr);
+	}
+
+	/// <summary>
+	/// The placement form. The memory belongs to its owner, so nothing is freed.
+	/// </summary>
+	internal static unsafe void delete(void* _Ptr, void* _Where)
+	{
+	}
+
+	/// <summary>
+	/// Copies _Count bytes, correctly for overlapping ranges, and returns _Dest.
+	/// </summary>
+	internal static unsafe void* memmove(void* _Dest, void* _Src, uint _Count)
+	{
+		Buffer.MemoryCopy(_Src, _Dest, _Count, _Count);
+		return _Dest;
+	}
+
+	/// <summary>
+	/// Assigns _Count characters to a string. A text longer than the capacity moves to a new heap
+	/// buffer of that capacity. The characters are copied before the old buffer is freed, so _Ptr
+	/// may point into this string.
+	/// </summary>
+	internal static unsafe std.fe* blw(std.fe* t, char* _Ptr, uint _Count)
+	{
+		uint num = *(uint*)((IntPtr)t + 20);
+		char* ptr;
+		if (num < _Count)
+		{
+			ptr = (char*)NativeHeap.New((_Count + 1u) * 2u);
+			memmove((void*)ptr, (void*)_Ptr, _Count * 2u);
+			if (8u <= num)
+			{
+				delete((void*)(*(int*)t));
+			}
+			*(int*)t = (int)ptr;
+			*(int*)((IntPtr)t + 20) = (int)_Count;
+		}
+		else
+		{
+			ptr = (8u <= num) ? (char*)(*(int*)t) : (char*)t;
+			memmove((void*)ptr, (void*)_Ptr, _Count * 2u);
+		}
+		*(int*)((IntPtr)t + 16) = (int)_Count;
+		ptr[_Count] = '\0';
+		return t;
+	}
+
+	/// <summary>
+	/// Assigns _Count characters of _Right from _Roff. The count is clipped to what _Right holds
+	/// from there, so uint.MaxValue takes the rest.
+	/// </summary>
+	internal static unsafe std.fe* blw(std.fe* t, std.fe* _Right, uint _Roff, uint _Count)
+	{
+		uint num = (uint)(*(int*)((IntPtr)_Right + 16)) - _Roff;
+		if (_Count < num)
+		{
+			num = _Count;
+		}
+		char* ptr = (8u <= *(uint*)((IntPtr)_Right + 20)) ? (char*)(*(int*)_Right) : (char*)_Right;
+		return blw(t, ptr + _Roff, num);
+	}
+
+	/// <summary>
+	/// Three-way compare of up to _N0 characters of the string from _Off with _Count characters at
+	/// _Ptr. The first differing character decides; else the shorter orders first.
+	/// </summary>
+	internal static unsafe int ccq(std.fe* t, uint _Off, uint _N0, char* _Ptr, uint _Count)
+	{
+		uint num = (uint)(*(int*)((IntPtr)t + 16)) - _Off;
+		if (_N0 < num)
+		{
+			num = _N0;
+		}
+		char* ptr = ((8u <= *(uint*)((IntPtr)t + 20)) ? (char*)(*(int*)t) : (char*)t) + _Off;
+		uint num2 = (num < _Count) ? num : _Count;
+		for (uint i = 0u; i < num2; i++)
+		{
+			if (ptr[i] != _Ptr[i])
+			{
+				return (ptr[i] < _Ptr[i]) ? -1 : 1;
+			}
+		}
+		return (num < _Count) ? -1 : ((num == _Count) ? 0 : 1);
+	}
+
+	/// <summary>
+	/// Makes room for _Count more _PathElement items. When the capacity is short, the items are
+	/// copied into a new block of the capacity bzk proposes, and the old block is destroyed and
+	/// freed.
+	/// </summary>
+	internal static unsafe void bye(std.hs* t, uint _Count)
+	{
+		uint num = bwx(t);
+		if (bzi(t) < num + _Count)
+		{
+			uint num2 = bzk(t, num + _Count);
+			_PathElement* ptr = cco(num2, null);
+			_PathElement* ptr2 = (_PathElement*)(*(int*)t);
+			_PathElement* ptr3 = (_PathElement*)(*(int*)((IntPtr)t + 4));
+			ccf(t, ptr2, ptr3, ptr);
+			caw(t, ptr2, ptr3);
+			delete((void*)ptr2);
+			*(int*)t = (int)ptr;
+			*(int*)((IntPtr)t + 4) = (int)(ptr + num);
+			*(int*)((IntPtr)t + 8) = (int)(ptr + num2);
+		}
+	}
+
+	/// <summary>
+	/// Same as bye for a list of strings, growing by the rule in bzx.
+	/// </summary>
+	internal static unsafe void byr(std.gx* t, uint _Count)
+	{
+		uint num = bzv(t);
+		if (bzu(t) < num + _Count)
+		{
+			uint num2 = bzx(t, num + _Count);
+			std.fe* ptr = ccp(num2, null);
+			std.fe* ptr2 = (std.fe*)(*(int*)t);
+			std.fe* ptr3 = (std.fe*)(*(int*)((IntPtr)t + 4));
+			ccg(t, ptr2, ptr3, ptr);
+			for (std.fe* ptr4 = ptr2; ptr4 != ptr3; ptr4++)
+			{
+				bvx(ptr4);
+			}
+			delete((void*)ptr2);
+			*(int*)t = (int)ptr;
+			*(int*)((IntPtr)t + 4) = (int)(ptr + num);
+			*(int*)((IntPtr)t + 8) = (int)(ptr + num2);
+		}
+	}
+
+	/// <summary>
+	/// Allocates room for _Count items of 32 bytes.
+	/// </summary>
+	internal static unsafe _PathElement* cco(uint _Count, _PathElement* __unnamed001)
+	{
+		return (_PathElement*)NativeHeap.New(_Count * 32u);
+	}
+
+	/// <summary>
+	/// Allocates room for _Count strings of 28 bytes.
+	/// </summary>
+	internal static unsafe std.fe* ccp(uint _Count, std.fe* __unnamed001)
+	{
+		return (std.fe*)NativeHeap.New(_Count * 28u);
+	}
+
+	/// <summary>
+	/// Allocates room for _Count tree nodes of 48 bytes.
+	/// </summary>
+	internal static unsafe std.ik._Node* cck(uint _Count, std.ik._Node* __unnamed001)
+	{
+		return (std.ik._Node*)NativeHeap.New(_Count * 48u);
+	}
+
+	internal static unsafe std.im._Node* ccm(uint _Count, std.im._Node* __unnamed001)
+	{
+		return (std.im._Node*)NativeHeap.New(_Count * 48u);
+	}
+
+	/// <summary>
+	/// Copy-constructs [_First, _Last) into raw storage at _Dest and returns the end of the copy.
+	/// </summary>
+	internal static unsafe _PathElement* cek(_PathElement* _First, _PathElement* _Last, _PathElement* _Dest, std.iw* _Al, _PathElement* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		while (_First != _Last)
+		{
+			cby(_Al, _Dest, _First);
+			_First++;
+			_Dest++;
+		}
+		return _Dest;
+	}
+
+	internal static unsafe std.fe* cem(std.fe* _First, std.fe* _Last, std.fe* _Dest, std.gl* _Al, std.fe* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		while (_First != _Last)
+		{
+			ccb(_Al, _Dest, _First);
+			_First++;
+			_Dest++;
+		}
+		return _Dest;
+	}
+
+	/// <summary>
+	/// Destroys a _PathElement: its string is reset and freed.
+	/// </summary>
+	internal static unsafe void cgr(_PathElement* t)
+	{
+		bvx((std.fe*)t);
+	}
+
+	/// <summary>
+	/// Copy-constructs a _PathElement: the string, then the 4-byte value at 28.
+	/// </summary>
+	internal static unsafe _PathElement* dfz(_PathElement* t, _PathElement* _Right)
+	{
+		*(int*)((IntPtr)t + 20) = 7;
+		*(int*)((IntPtr)t + 16) = 0;
+		*(short*)t = 0;
+		blw((std.fe*)t, (std.fe*)_Right, 0u, uint.MaxValue);
+		*(int*)((IntPtr)t + 28) = *(int*)((IntPtr)_Right + 28);
+		return t;
+	}
+
+	/// <summary>
+	/// Steps a tree iterator to the next node in key order: the leftmost node of the right subtree,
+	/// else the first parent reached from a left child. The head node is left where it is.
+	/// </summary>
+	internal static unsafe void bzo(std.iq* t)
+	{
+		std.im._Node* ptr = (std.im._Node*)(*(int*)t);
+		if (*(sbyte*)((IntPtr)ptr + 45) != 0)
+		{
+			return;
+		}
+		std.im._Node* ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr + 8));
+		if (*(sbyte*)((IntPtr)ptr2 + 45) == 0)
+		{
+			while (*(sbyte*)((IntPtr)(*(int*)ptr2) + 45) == 0)
+			{
+				ptr2 = (std.im._Node*)(*(int*)ptr2);
+			}
+		}
+		else
+		{
+			while (*(sbyte*)((IntPtr)(ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr + 4))) + 45) == 0 && (int)ptr == *(int*)((IntPtr)ptr2 + 8))
+			{
+				ptr = ptr2;
+			}
+		}
+		*(int*)t = (int)ptr2;
+	}
+
+	/// <summary>
+	/// The ik nodes are laid out as the im nodes, so the step is the same.
+	/// </summary>
+	internal static unsafe void bzs(std.iu* t)
+	{
+		bzo((std.iq*)t);
+	}
+
+	/// <summary>
+	/// Steps a tree iterator back: from the head to the rightmost node, else to the rightmost node
+	/// of the left subtree, else to the first parent reached from a right child.
+	/// </summary>
+	internal static unsafe void ccz(std.iq* t)
+	{
+		std.im._Node* ptr = (std.im._Node*)(*(int*)t);
+		std.im._Node* ptr2;
+		if (*(sbyte*)((IntPtr)ptr + 45) != 0)
+		{
+			ptr = (std.im._Node*)(*(int*)((IntPtr)ptr + 8));
+		}
+		else if (*(sbyte*)((IntPtr)(ptr2 = (std.im._Node*)(*(int*)ptr)) + 45) == 0)
+		{
+			ptr = ptr2;
+			while (*(sbyte*)((IntPtr)(*(int*)((IntPtr)ptr + 8)) + 45) == 0)
+			{
+				ptr = (std.im._Node*)(*(int*)((IntPtr)ptr + 8));
+			}
+		}
+		else
+		{
+			while (*(sbyte*)((IntPtr)(ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr + 4))) + 45) == 0 && (int)ptr == *(int*)ptr2)
+			{
+				ptr = ptr2;
+			}
+			if (*(sbyte*)((IntPtr)ptr + 45) == 0)
+			{
+				ptr = ptr2;
+			}
+		}
+		*(int*)t = (int)ptr;
+	}
+
+	/// <summary>
+	/// The first node whose key is not less than _Keyval, or the head when there is none.
+	/// </summary>
+	internal static unsafe std.im._Node* bzc(std.hz* t, std.fe* _Keyval)
+	{
+		std.im._Node* ptr = (std.im._Node*)(*(int*)((IntPtr)t + 4));
+		std.im._Node* ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr + 4));
+		while (*(sbyte*)((IntPtr)ptr2 + 45) == 0)
+		{
+			if (ccc(bya(ptr2), _Keyval))
+			{
+				ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr2 + 8));
+			}
+			else
+			{
+				ptr = ptr2;
+				ptr2 = (std.im._Node*)(*(int*)ptr2);
+			}
+		}
+		return ptr;
+	}
+
+	/// <summary>
+	/// A new node holding a copy of _Val, its links at the head.
+	/// </summary>
+	internal static unsafe std.im._Node* cdh(std.io* t, std.ia* _Val)
+	{
+		std.im._Node* ptr = ccm(1u, null);
+		int num = *(int*)((IntPtr)t + 4);
+		*(int*)ptr = num;
+		*(int*)((IntPtr)ptr + 4) = num;
+		*(int*)((IntPtr)ptr + 8) = num;
+		ccb(null, bya(ptr), (std.fe*)_Val);
+		*(int*)((IntPtr)ptr + 40) = *(int*)((IntPtr)_Val + 28);
+		*(sbyte*)((IntPtr)ptr + 44) = 0;
+		*(sbyte*)((IntPtr)ptr + 45) = 0;
+		return ptr;
+	}
+
+	/// <summary>
+	/// Links _Node in key order and returns it through result. When its key is there already, the
+	/// new node is freed and the one there is returned. The head's leftmost (0), root (4) and
+	/// rightmost (8) links and the size are kept; _Where is only a hint and is not used.
+	/// </summary>
+	internal static unsafe std.fi* ccs(std.hz* t, std.fi* result, std.hp _Where, std.im._Node* _Node)
+	{
+		std.im._Node* ptr = (std.im._Node*)(*(int*)((IntPtr)t + 4));
+		std.im._Node* ptr2 = ptr;
+		std.im._Node* ptr3 = (std.im._Node*)(*(int*)((IntPtr)ptr + 4));
+		bool flag = true;
+		while (*(sbyte*)((IntPtr)ptr3 + 45) == 0)
+		{
+			ptr2 = ptr3;
+			if (ccc(bya(_Node), bya(ptr3)))
+			{
+				flag = true;
+				ptr3 = (std.im._Node*)(*(int*)ptr3);
+			}
+			else if (ccc(bya(ptr3), bya(_Node)))
+			{
+				flag = false;
+				ptr3 = (std.im._Node*)(*(int*)((IntPtr)ptr3 + 8));
+			}
+			else
+			{
+				ccr(null, bzf(_Node));
+				bzg(null, _Node, 1u);
+				*(int*)result = (int)ptr3;
+				return result;
+			}
+		}
+		*(int*)((IntPtr)_Node + 4) = (int)ptr2;
+		if (ptr2 == ptr)
+		{
+			*(int*)ptr = (int)_Node;
+			*(int*)((IntPtr)ptr + 4) = (int)_Node;
+			*(int*)((IntPtr)ptr + 8) = (int)_Node;
+		}
+		else if (flag)
+		{
+			*(int*)ptr2 = (int)_Node;
+			if ((int)ptr2 == *(int*)ptr)
+			{
+				*(int*)ptr = (int)_Node;
+			}
+		}
+		else
+		{
+			*(int*)((IntPtr)ptr2 + 8) = (int)_Node;
+			if ((int)ptr2 == *(int*)((IntPtr)ptr + 8))
+			{
+				*(int*)((IntPtr)ptr + 8) = (int)_Node;
+			}
+		}
+		*(int*)((IntPtr)t + 8) = *(int*)((IntPtr)t + 8) + 1;
+		*(int*)result = (int)_Node;
+		return result;
+	}
+
+	/// <summary>
+	/// The destructor of OLMEmailMessage: frees its body and subject.
+	/// </summary>
+	internal static unsafe void dfh(OLMEmailMessage* t)
+	{
+		bvx((std.fe*)((IntPtr)t + 28));
+		bvx((std.fe*)t);
+	}
+
+	/// <summary>
+	/// The destructor of OLMContact: frees its email address and display name.
+	/// </summary>
+	internal static unsafe void auv(OLMContact* t)
+	{
+		bvx((std.fe*)((IntPtr)t + 28));
+		bvx((std.fe*)t);
+	}
+
+	/// <summary>
+	/// The destructor of OLMAppointment: frees its location and summary.
+	/// </summary>
+	internal static unsafe void dfg(OLMAppointment* t)
+	{
+		bvx((std.fe*)((IntPtr)t + 28));
+		bvx((std.fe*)t);
+	}
+
+	/// <summary>
+	/// The destructor of OLMRecipient: frees its address and name.
+	/// </summary>
+	internal static unsafe void bwa(OLMRecipient* t)
+	{
+		bvx((std.fe*)((IntPtr)t + 28));
+		bvx((std.fe*)t);
+	}
+}
