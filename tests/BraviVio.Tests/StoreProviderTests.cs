@@ -1,4 +1,5 @@
 using System.Collections;
+using System.IO;
 using BraviVio;
 using Xunit;
 
@@ -68,6 +69,22 @@ namespace BraviVio.Tests
 
             Assert.Null(provider.CreateStore(RecordingPresenter.SamplePath, presenter));
             Assert.True(presenter.LastCurrent < 100);
+        }
+
+        [Fact]
+        public void CreateStore_OnAMissingFileOrANonZip_FailsWithTheFrameworksException()
+        {
+            string notAZip = Path.GetTempFileName();
+            File.WriteAllText(notAZip, "<emails/>");
+            try
+            {
+                Assert.Throws<FileNotFoundException>(() => new StoreProvider().CreateStore(notAZip + ".missing.olm", new RecordingPresenter()));
+                Assert.Throws<InvalidDataException>(() => new StoreProvider().CreateStore(notAZip, new RecordingPresenter()));
+            }
+            finally
+            {
+                File.Delete(notAZip);
+            }
         }
     }
 }
