@@ -208,10 +208,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe _PathElement* dfz(_PathElement* t, _PathElement* _Right)
 	{
-		*(int*)((IntPtr)t + 20) = 7;
-		*(int*)((IntPtr)t + 16) = 0;
-		*(short*)t = 0;
-		blw((std.fe*)t, (std.fe*)_Right, 0u, uint.MaxValue);
+		ccb(null, (std.fe*)t, (std.fe*)_Right);
 		*(int*)((IntPtr)t + 28) = *(int*)((IntPtr)_Right + 28);
 		return t;
 	}
