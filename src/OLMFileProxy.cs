@@ -30,14 +30,13 @@ internal unsafe struct OLMFileProxy
 	internal ArrayList ReadItems(string folderPath)
 	{
 		ArrayList items = new ArrayList();
-		ContainerClass itemType;
 		using (ZipArchive archive = ZipFile.OpenRead(new string(_olmArchivePath)))
 		{
 			foreach (ZipArchiveEntry entry in archive.Entries)
 			{
 				if (GetFolderPath(entry) == folderPath)
 				{
-					ArrayList entryItems = ReadItems(entry, out itemType);
+					ArrayList entryItems = ReadItems(entry, out _);
 					if (entryItems != null)
 					{
 						items.AddRange(entryItems);

@@ -14,10 +14,10 @@ namespace BraviVio
     internal class OLMArchiveStore : IStore, ICancelable
     {
         private unsafe OLMArchiveEntry * _rootOLMArchiveEntryP;
-        private unsafe string        _storeName;
-        private unsafe string        _olmArchivePath;
-        private unsafe ArrayList     _olmAssetFoldersArray;
-        private unsafe OLMFileProxy* _olmFileProxyP;  // pointer to the unmanaged OMLFileProxyObject
+        private string               _storeName;
+        private string               _olmArchivePath;
+        private ArrayList            _olmAssetFoldersArray;
+        private unsafe OLMFileProxy* _olmFileProxyP;  // pointer to the unmanaged OLMFileProxy object
         private IProgressPresenter   _loadingProgressPresenter;
         /// <summary>
         /// Volatile, so that a Cancel made on one thread is seen by reads on another thread without
@@ -76,7 +76,7 @@ namespace BraviVio
                     }
 
                     entriesRead++;
-                    _loadingProgressPresenter.CurrentProgressValue = (double)entriesRead / (double)archive.Entries.Count * 100;
+                    _loadingProgressPresenter.CurrentProgressValue = (double)entriesRead / archive.Entries.Count * 100;
                     if (_loadingCanceled)
                     {
                         Dispose();
@@ -137,27 +137,23 @@ namespace BraviVio
             if (_olmFileProxyP != null)
             {
                 _olmFileProxyP->release();
-                NativeHeap.Delete((void *)_olmFileProxyP);
-                _olmFileProxyP = (OLMFileProxy *)0;
+                NativeHeap.Delete(_olmFileProxyP);
+                _olmFileProxyP = null;
             }
         }
 
         unsafe private void ReleaseOLMArchiveEntries()
         {
             // clean up memory
-            OLMArchiveEntry * olmArchiveEntryP;
-
-            // The null check and the zero reset at the end make a second call do nothing instead
-            // of freeing the entry twice.
+            // The null check and the reset to null at the end make a second call do nothing
+            // instead of freeing the entry twice.
             if (_rootOLMArchiveEntryP != null)
             {
-                olmArchiveEntryP = _rootOLMArchiveEntryP;
-
                 // The entry is released before its memory is deleted, because it cannot be used
                 // once deleted.
-                olmArchiveEntryP->release();
-                NativeHeap.Delete((void *)olmArchiveEntryP);
-                _rootOLMArchiveEntryP = (OLMArchiveEntry *)0;
+                _rootOLMArchiveEntryP->release();
+                NativeHeap.Delete(_rootOLMArchiveEntryP);
+                _rootOLMArchiveEntryP = null;
             }
         }
 

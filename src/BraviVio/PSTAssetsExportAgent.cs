@@ -119,15 +119,10 @@ namespace BraviVio
         /// </summary>
         protected void UpdateProgressPresenter(IProgressPresenter progressPresenter, long currentFolderCount, long sourceContentCount)
         {
-            long numProcessed = _numberOfItemsExported;
-            long outOfItems   = _totalItemsToExport;
-
             // Set the progress values
-            progressPresenter.OverAllItemsLabel  = "Overall : Items [ " + numProcessed.ToString() + " / " + outOfItems.ToString() + " ]";
-            progressPresenter.CurrentProgressValue = (double)currentFolderCount / (double)sourceContentCount * 100;
-            // This reads the fields again instead of the locals, so it can differ from the label
-            // if a count changes in between.
-            progressPresenter.OverAllProgressValue = (double)_numberOfItemsExported / (double)_totalItemsToExport * 100;
+            progressPresenter.OverAllItemsLabel  = "Overall : Items [ " + _numberOfItemsExported + " / " + _totalItemsToExport + " ]";
+            progressPresenter.CurrentProgressValue = (double)currentFolderCount / sourceContentCount * 100;
+            progressPresenter.OverAllProgressValue = (double)_numberOfItemsExported / _totalItemsToExport * 100;
         }
 
         /// <summary>

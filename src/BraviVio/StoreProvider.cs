@@ -17,10 +17,10 @@ namespace BraviVio
         {
                 // The store is published before LoadStore runs, so a Cancel during loading can
                 // reach it.
-                OLMArchiveStore OLMStore = new OLMArchiveStore(filePath, loadingProgressPresenter);
-                _currentStore = OLMStore;
+                OLMArchiveStore olmStore = new OLMArchiveStore(filePath, loadingProgressPresenter);
+                _currentStore = olmStore;
 
-                OLMStore.LoadStore();
+                olmStore.LoadStore();
 
                 // Returns the field rather than the local, so a load cancelled from another thread
                 // returns null.
