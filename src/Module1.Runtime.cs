@@ -31,7 +31,7 @@ internal partial class Module1
 	/// buffer of that capacity. The characters are copied before the old buffer is freed, so _Ptr
 	/// may point into this string.
 	/// </summary>
-	internal static unsafe std.fe* blw(std.fe* t, char* _Ptr, uint _Count)
+	internal static unsafe std.wstring* blw(std.wstring* t, char* _Ptr, uint _Count)
 	{
 		uint num = *(uint*)((IntPtr)t + 20);
 		char* ptr;
@@ -60,7 +60,7 @@ internal partial class Module1
 	/// Assigns _Count characters of _Right from _Roff. The count is clipped to what _Right holds
 	/// from there, so uint.MaxValue takes the rest.
 	/// </summary>
-	internal static unsafe std.fe* blw(std.fe* t, std.fe* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.wstring* blw(std.wstring* t, std.wstring* _Right, uint _Roff, uint _Count)
 	{
 		uint num = (uint)(*(int*)((IntPtr)_Right + 16)) - _Roff;
 		if (_Count < num)
@@ -75,7 +75,7 @@ internal partial class Module1
 	/// Three-way compare of up to _N0 characters of the string from _Off with _Count characters at
 	/// _Ptr. The first differing character decides; else the shorter orders first.
 	/// </summary>
-	internal static unsafe int ccq(std.fe* t, uint _Off, uint _N0, char* _Ptr, uint _Count)
+	internal static unsafe int ccq(std.wstring* t, uint _Off, uint _N0, char* _Ptr, uint _Count)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 16)) - _Off;
 		if (_N0 < num)
@@ -99,7 +99,7 @@ internal partial class Module1
 	/// copied into a new block of the capacity bzk proposes, and the old block is destroyed and
 	/// freed.
 	/// </summary>
-	internal static unsafe void bye(std.hs* t, uint _Count)
+	internal static unsafe void bye(std.vector_PathElement* t, uint _Count)
 	{
 		uint num = bwx(t);
 		if (bzi(t) < num + _Count)
@@ -120,17 +120,17 @@ internal partial class Module1
 	/// <summary>
 	/// Same as bye for a list of strings, growing by the rule in bzx.
 	/// </summary>
-	internal static unsafe void byr(std.gx* t, uint _Count)
+	internal static unsafe void byr(std.vector_wstring* t, uint _Count)
 	{
 		uint num = bzv(t);
 		if (bzu(t) < num + _Count)
 		{
 			uint num2 = bzx(t, num + _Count);
-			std.fe* ptr = ccp(num2, null);
-			std.fe* ptr2 = (std.fe*)(*(int*)t);
-			std.fe* ptr3 = (std.fe*)(*(int*)((IntPtr)t + 4));
+			std.wstring* ptr = ccp(num2, null);
+			std.wstring* ptr2 = (std.wstring*)(*(int*)t);
+			std.wstring* ptr3 = (std.wstring*)(*(int*)((IntPtr)t + 4));
 			ccg(t, ptr2, ptr3, ptr);
-			for (std.fe* ptr4 = ptr2; ptr4 != ptr3; ptr4++)
+			for (std.wstring* ptr4 = ptr2; ptr4 != ptr3; ptr4++)
 			{
 				bvx(ptr4);
 			}
@@ -152,28 +152,28 @@ internal partial class Module1
 	/// <summary>
 	/// Allocates room for _Count strings of 28 bytes.
 	/// </summary>
-	internal static unsafe std.fe* ccp(uint _Count, std.fe* __unnamed001)
+	internal static unsafe std.wstring* ccp(uint _Count, std.wstring* __unnamed001)
 	{
-		return (std.fe*)NativeHeap.New(_Count * 28u);
+		return (std.wstring*)NativeHeap.New(_Count * 28u);
 	}
 
 	/// <summary>
 	/// Allocates room for _Count tree nodes of 48 bytes.
 	/// </summary>
-	internal static unsafe std.ik._Node* cck(uint _Count, std.ik._Node* __unnamed001)
+	internal static unsafe std.multimap_wstring_nod._Node* cck(uint _Count, std.multimap_wstring_nod._Node* __unnamed001)
 	{
-		return (std.ik._Node*)NativeHeap.New(_Count * 48u);
+		return (std.multimap_wstring_nod._Node*)NativeHeap.New(_Count * 48u);
 	}
 
-	internal static unsafe std.im._Node* ccm(uint _Count, std.im._Node* __unnamed001)
+	internal static unsafe std.map_wstring_nod._Node* ccm(uint _Count, std.map_wstring_nod._Node* __unnamed001)
 	{
-		return (std.im._Node*)NativeHeap.New(_Count * 48u);
+		return (std.map_wstring_nod._Node*)NativeHeap.New(_Count * 48u);
 	}
 
 	/// <summary>
 	/// Copy-constructs [_First, _Last) into raw storage at _Dest and returns the end of the copy.
 	/// </summary>
-	internal static unsafe _PathElement* cek(_PathElement* _First, _PathElement* _Last, _PathElement* _Dest, std.iw* _Al, _PathElement* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe _PathElement* cek(_PathElement* _First, _PathElement* _Last, _PathElement* _Dest, std.allocator_PathElement* _Al, _PathElement* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		while (_First != _Last)
 		{
@@ -184,7 +184,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe std.fe* cem(std.fe* _First, std.fe* _Last, std.fe* _Dest, std.gl* _Al, std.fe* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe std.wstring* cem(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.allocator_wstring* _Al, std.wstring* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		while (_First != _Last)
 		{
@@ -200,7 +200,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void cgr(_PathElement* t)
 	{
-		bvx((std.fe*)t);
+		bvx((std.wstring*)t);
 	}
 
 	/// <summary>
@@ -208,7 +208,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe _PathElement* dfz(_PathElement* t, _PathElement* _Right)
 	{
-		ccb(null, (std.fe*)t, (std.fe*)_Right);
+		ccb(null, (std.wstring*)t, (std.wstring*)_Right);
 		*(int*)((IntPtr)t + 28) = *(int*)((IntPtr)_Right + 28);
 		return t;
 	}
@@ -217,24 +217,24 @@ internal partial class Module1
 	/// Steps a tree iterator to the next node in key order: the leftmost node of the right subtree,
 	/// else the first parent reached from a left child. The head node is left where it is.
 	/// </summary>
-	internal static unsafe void bzo(std.iq* t)
+	internal static unsafe void bzo(std.map_wstring_unchecked_const_iterator* t)
 	{
-		std.im._Node* ptr = (std.im._Node*)(*(int*)t);
+		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)t);
 		if (*(sbyte*)((IntPtr)ptr + 45) != 0)
 		{
 			return;
 		}
-		std.im._Node* ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr + 8));
+		std.map_wstring_nod._Node* ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8));
 		if (*(sbyte*)((IntPtr)ptr2 + 45) == 0)
 		{
 			while (*(sbyte*)((IntPtr)(*(int*)ptr2) + 45) == 0)
 			{
-				ptr2 = (std.im._Node*)(*(int*)ptr2);
+				ptr2 = (std.map_wstring_nod._Node*)(*(int*)ptr2);
 			}
 		}
 		else
 		{
-			while (*(sbyte*)((IntPtr)(ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr + 4))) + 45) == 0 && (int)ptr == *(int*)((IntPtr)ptr2 + 8))
+			while (*(sbyte*)((IntPtr)(ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4))) + 45) == 0 && (int)ptr == *(int*)((IntPtr)ptr2 + 8))
 			{
 				ptr = ptr2;
 			}
@@ -243,36 +243,36 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The ik nodes are laid out as the im nodes, so the step is the same.
+	/// The multimap nodes are laid out as the map nodes, so the step is the same.
 	/// </summary>
-	internal static unsafe void bzs(std.iu* t)
+	internal static unsafe void bzs(std.multimap_wstring_unchecked_const_iterator* t)
 	{
-		bzo((std.iq*)t);
+		bzo((std.map_wstring_unchecked_const_iterator*)t);
 	}
 
 	/// <summary>
 	/// Steps a tree iterator back: from the head to the rightmost node, else to the rightmost node
 	/// of the left subtree, else to the first parent reached from a right child.
 	/// </summary>
-	internal static unsafe void ccz(std.iq* t)
+	internal static unsafe void ccz(std.map_wstring_unchecked_const_iterator* t)
 	{
-		std.im._Node* ptr = (std.im._Node*)(*(int*)t);
-		std.im._Node* ptr2;
+		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)t);
+		std.map_wstring_nod._Node* ptr2;
 		if (*(sbyte*)((IntPtr)ptr + 45) != 0)
 		{
-			ptr = (std.im._Node*)(*(int*)((IntPtr)ptr + 8));
+			ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8));
 		}
-		else if (*(sbyte*)((IntPtr)(ptr2 = (std.im._Node*)(*(int*)ptr)) + 45) == 0)
+		else if (*(sbyte*)((IntPtr)(ptr2 = (std.map_wstring_nod._Node*)(*(int*)ptr)) + 45) == 0)
 		{
 			ptr = ptr2;
 			while (*(sbyte*)((IntPtr)(*(int*)((IntPtr)ptr + 8)) + 45) == 0)
 			{
-				ptr = (std.im._Node*)(*(int*)((IntPtr)ptr + 8));
+				ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8));
 			}
 		}
 		else
 		{
-			while (*(sbyte*)((IntPtr)(ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr + 4))) + 45) == 0 && (int)ptr == *(int*)ptr2)
+			while (*(sbyte*)((IntPtr)(ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4))) + 45) == 0 && (int)ptr == *(int*)ptr2)
 			{
 				ptr = ptr2;
 			}
@@ -287,20 +287,20 @@ internal partial class Module1
 	/// <summary>
 	/// The first node whose key is not less than _Keyval, or the head when there is none.
 	/// </summary>
-	internal static unsafe std.im._Node* bzc(std.hz* t, std.fe* _Keyval)
+	internal static unsafe std.map_wstring_nod._Node* bzc(std.map_wstring* t, std.wstring* _Keyval)
 	{
-		std.im._Node* ptr = (std.im._Node*)(*(int*)((IntPtr)t + 4));
-		std.im._Node* ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr + 4));
+		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)t + 4));
+		std.map_wstring_nod._Node* ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4));
 		while (*(sbyte*)((IntPtr)ptr2 + 45) == 0)
 		{
 			if (ccc(bya(ptr2), _Keyval))
 			{
-				ptr2 = (std.im._Node*)(*(int*)((IntPtr)ptr2 + 8));
+				ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr2 + 8));
 			}
 			else
 			{
 				ptr = ptr2;
-				ptr2 = (std.im._Node*)(*(int*)ptr2);
+				ptr2 = (std.map_wstring_nod._Node*)(*(int*)ptr2);
 			}
 		}
 		return ptr;
@@ -309,14 +309,14 @@ internal partial class Module1
 	/// <summary>
 	/// A new node holding a copy of _Val, its links at the head.
 	/// </summary>
-	internal static unsafe std.im._Node* cdh(std.io* t, std.ia* _Val)
+	internal static unsafe std.map_wstring_nod._Node* cdh(std.map_wstring_val* t, std.map_pair* _Val)
 	{
-		std.im._Node* ptr = ccm(1u, null);
+		std.map_wstring_nod._Node* ptr = ccm(1u, null);
 		int num = *(int*)((IntPtr)t + 4);
 		*(int*)ptr = num;
 		*(int*)((IntPtr)ptr + 4) = num;
 		*(int*)((IntPtr)ptr + 8) = num;
-		ccb(null, bya(ptr), (std.fe*)_Val);
+		ccb(null, bya(ptr), (std.wstring*)_Val);
 		*(int*)((IntPtr)ptr + 40) = *(int*)((IntPtr)_Val + 28);
 		*(sbyte*)((IntPtr)ptr + 44) = 0;
 		*(sbyte*)((IntPtr)ptr + 45) = 0;
@@ -328,11 +328,11 @@ internal partial class Module1
 	/// new node is freed and the one there is returned. The head's leftmost (0), root (4) and
 	/// rightmost (8) links and the size are kept; _Where is only a hint and is not used.
 	/// </summary>
-	internal static unsafe std.fi* ccs(std.hz* t, std.fi* result, std.hp _Where, std.im._Node* _Node)
+	internal static unsafe std.map_wstring_iterator* ccs(std.map_wstring* t, std.map_wstring_iterator* result, std.map_wstring_const_iterator _Where, std.map_wstring_nod._Node* _Node)
 	{
-		std.im._Node* ptr = (std.im._Node*)(*(int*)((IntPtr)t + 4));
-		std.im._Node* ptr2 = ptr;
-		std.im._Node* ptr3 = (std.im._Node*)(*(int*)((IntPtr)ptr + 4));
+		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)t + 4));
+		std.map_wstring_nod._Node* ptr2 = ptr;
+		std.map_wstring_nod._Node* ptr3 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4));
 		bool flag = true;
 		while (*(sbyte*)((IntPtr)ptr3 + 45) == 0)
 		{
@@ -340,12 +340,12 @@ internal partial class Module1
 			if (ccc(bya(_Node), bya(ptr3)))
 			{
 				flag = true;
-				ptr3 = (std.im._Node*)(*(int*)ptr3);
+				ptr3 = (std.map_wstring_nod._Node*)(*(int*)ptr3);
 			}
 			else if (ccc(bya(ptr3), bya(_Node)))
 			{
 				flag = false;
-				ptr3 = (std.im._Node*)(*(int*)((IntPtr)ptr3 + 8));
+				ptr3 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr3 + 8));
 			}
 			else
 			{
@@ -388,8 +388,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void dfh(OLMEmailMessage* t)
 	{
-		bvx((std.fe*)((IntPtr)t + 28));
-		bvx((std.fe*)t);
+		bvx((std.wstring*)((IntPtr)t + 28));
+		bvx((std.wstring*)t);
 	}
 
 	/// <summary>
@@ -397,8 +397,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void auv(OLMContact* t)
 	{
-		bvx((std.fe*)((IntPtr)t + 28));
-		bvx((std.fe*)t);
+		bvx((std.wstring*)((IntPtr)t + 28));
+		bvx((std.wstring*)t);
 	}
 
 	/// <summary>
@@ -406,8 +406,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void dfg(OLMAppointment* t)
 	{
-		bvx((std.fe*)((IntPtr)t + 28));
-		bvx((std.fe*)t);
+		bvx((std.wstring*)((IntPtr)t + 28));
+		bvx((std.wstring*)t);
 	}
 
 	/// <summary>
@@ -415,7 +415,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void bwa(OLMRecipient* t)
 	{
-		bvx((std.fe*)((IntPtr)t + 28));
-		bvx((std.fe*)t);
+		bvx((std.wstring*)((IntPtr)t + 28));
+		bvx((std.wstring*)t);
 	}
 }

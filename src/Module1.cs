@@ -9,7 +9,7 @@ internal partial class Module1
 	/// the capacity at 20. The string is left empty with capacity 7, length 0 and a zero first
 	/// character.
 	/// </summary>
-	internal static unsafe void bvt(std.gl* _Alval, std.fe* _Pdest)
+	internal static unsafe void bvt(std.allocator_wstring* _Alval, std.wstring* _Pdest)
 	{
 		// A capacity of 8 or more means the text is on the heap. Below that, up to 7 characters
 		// plus a terminator sit inline in the 16-byte buffer. This test must come before capacity
@@ -28,7 +28,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal static unsafe FLATENTRY** bvv(FLATENTRY** _First, FLATENTRY** _Last, FLATENTRY** _Dest, std.ha* __unnamed003, FLATENTRY** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe FLATENTRY** bvv(FLATENTRY** _First, FLATENTRY** _Last, FLATENTRY** _Dest, std.allocator_FLATENTRY_ptr* __unnamed003, FLATENTRY** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
 	{
 		// Uses memmove so overlapping ranges copy correctly. The byte count is the distance
 		// rounded down to whole 4-byte entries. Example: 3 entries give 12 bytes, and the return
@@ -37,7 +37,7 @@ internal partial class Module1
 		return (FLATENTRY**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
 	}
 
-	internal static unsafe void bvw(std.gl* t, std.fe* _Ptr)
+	internal static unsafe void bvw(std.allocator_wstring* t, std.wstring* _Ptr)
 	{
 		if (8u <= *(uint*)((IntPtr)_Ptr + 20))
 		{
@@ -48,7 +48,7 @@ internal partial class Module1
 		*(short*)_Ptr = 0;
 	}
 
-	internal static unsafe void bvx(std.fe* _Ptr)
+	internal static unsafe void bvx(std.wstring* _Ptr)
 	{
 		if (8u <= *(uint*)((IntPtr)_Ptr + 20))
 		{
@@ -76,7 +76,7 @@ internal partial class Module1
 	/// <summary>
 	/// String version of bvy: the reset always happens, and the free only happens with bit 0.
 	/// </summary>
-	internal static unsafe void* bvz(std.fe* t, uint flags)
+	internal static unsafe void* bvz(std.wstring* t, uint flags)
 	{
 		if (8u <= *(uint*)((IntPtr)t + 20))
 		{
@@ -95,7 +95,7 @@ internal partial class Module1
 	/// <summary>
 	/// Builds a string from a zero-terminated wide string.
 	/// </summary>
-	internal static unsafe std.fe* boe(std.fe* t, char* _Ptr)
+	internal static unsafe std.wstring* boe(std.wstring* t, char* _Ptr)
 	{
 		*(int*)((IntPtr)t + 20) = 7;
 		*(int*)((IntPtr)t + 16) = 0;
@@ -119,7 +119,7 @@ internal partial class Module1
 	/// <summary>
 	/// A count of uint.MaxValue copies all of _Right from position 0.
 	/// </summary>
-	internal static unsafe std.fe* blo(std.fe* t, std.fe* _Right)
+	internal static unsafe std.wstring* blo(std.wstring* t, std.wstring* _Right)
 	{
 		return blw(t, _Right, 0u, uint.MaxValue);
 	}
@@ -127,7 +127,7 @@ internal partial class Module1
 	/// <summary>
 	/// The holder takes over this pointer and frees it in bwd.
 	/// </summary>
-	internal static unsafe Module1.hk* bwc(Module1.hk* t, OLMEmailMessage* ptr)
+	internal static unsafe Module1.OLMEmailMessagePtr* bwc(Module1.OLMEmailMessagePtr* t, OLMEmailMessage* ptr)
 	{
 		*(int*)t = (int)ptr;
 		return t;
@@ -137,7 +137,7 @@ internal partial class Module1
 	/// A null pointer is skipped. Otherwise dfh runs before the memory is freed, and that order
 	/// must stay.
 	/// </summary>
-	internal static unsafe void bwd(Module1.hk* t)
+	internal static unsafe void bwd(Module1.OLMEmailMessagePtr* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
@@ -148,7 +148,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe Module1.hl* bwe(Module1.hl* t, OLMContact* ptr)
+	internal static unsafe Module1.OLMContactPtr* bwe(Module1.OLMContactPtr* t, OLMContact* ptr)
 	{
 		*(int*)t = (int)ptr;
 		return t;
@@ -157,7 +157,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same as bwd, with auv as the destructor function.
 	/// </summary>
-	internal static unsafe void bwf(Module1.hl* t)
+	internal static unsafe void bwf(Module1.OLMContactPtr* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
@@ -168,7 +168,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe Module1.hm* bwg(Module1.hm* t, OLMAppointment* ptr)
+	internal static unsafe Module1.OLMAppointmentPtr* bwg(Module1.OLMAppointmentPtr* t, OLMAppointment* ptr)
 	{
 		*(int*)t = (int)ptr;
 		return t;
@@ -177,7 +177,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same as bwd, with dfg as the destructor function.
 	/// </summary>
-	internal static unsafe void bwh(Module1.hm* t)
+	internal static unsafe void bwh(Module1.OLMAppointmentPtr* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
@@ -218,13 +218,13 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe std.hy* bwp(std.hx* t, std.hy* result)
+	internal static unsafe std.multimap_wstring_iterator* bwp(std.multimap_wstring* t, std.multimap_wstring_iterator* result)
 	{
 		*(int*)result = *(int*)((IntPtr)t + 4);
 		return result;
 	}
 
-	internal static unsafe std.fi* bwu(std.hz* t, std.fi* result)
+	internal static unsafe std.map_wstring_iterator* bwu(std.map_wstring* t, std.map_wstring_iterator* result)
 	{
 		*(int*)result = *(int*)((IntPtr)t + 4);
 		return result;
@@ -233,7 +233,7 @@ internal partial class Module1
 	/// <summary>
 	/// Item count is (last - first) / 32. Example: 96 bytes in use give 3.
 	/// </summary>
-	internal static unsafe uint bwx(std.hs* t)
+	internal static unsafe uint bwx(std.vector_PathElement* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 4) - *(int*)t) >> 5;
 	}
@@ -241,7 +241,7 @@ internal partial class Module1
 	/// <summary>
 	/// No range check is made. _Pos must be below the count from bwx.
 	/// </summary>
-	internal static unsafe _PathElement* bwy(std.hs* t, uint _Pos)
+	internal static unsafe _PathElement* bwy(std.vector_PathElement* t, uint _Pos)
 	{
 		return (_PathElement*)((int)(_Pos * 32u) + *(int*)t);
 	}
@@ -250,7 +250,7 @@ internal partial class Module1
 	/// Appends a copy of _Val to a list of 32-byte _PathElement items whose first, last and end
 	/// pointers sit at offsets 0, 4 and 8.
 	/// </summary>
-	internal static unsafe void bxa(std.hs* t, _PathElement* _Val)
+	internal static unsafe void bxa(std.vector_PathElement* t, _PathElement* _Val)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 4));
 		bool flag;
@@ -330,47 +330,47 @@ internal partial class Module1
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 32;
 	}
 
-	internal static unsafe std.ia* bxb(std.fi* t)
+	internal static unsafe std.map_pair* bxb(std.map_wstring_iterator* t)
 	{
-		return (std.ia*)(*(int*)t + 12);
+		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.fi* bxc(std.fi* t)
+	internal static unsafe std.map_wstring_iterator* bxc(std.map_wstring_iterator* t)
 	{
-		bzo((std.iq*)t);
+		bzo((std.map_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxd(std.hp* t, std.hp* _Right)
+	internal static unsafe bool bxd(std.map_wstring_const_iterator* t, std.map_wstring_const_iterator* _Right)
 	{
 		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
 	}
 
-	internal static unsafe std.ia* bxe(std.hy* t)
+	internal static unsafe std.map_pair* bxe(std.multimap_wstring_iterator* t)
 	{
-		return (std.ia*)(*(int*)t + 12);
+		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.hy* bxf(std.hy* t)
+	internal static unsafe std.multimap_wstring_iterator* bxf(std.multimap_wstring_iterator* t)
 	{
-		bzs((std.iu*)t);
+		bzs((std.multimap_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxg(std.hq* t, std.hq* _Right)
+	internal static unsafe bool bxg(std.multimap_wstring_const_iterator* t, std.multimap_wstring_const_iterator* _Right)
 	{
 		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
 	}
 
-	internal static unsafe std.ib* bxh(std.gx* t, std.ib* result)
+	internal static unsafe std.vector_wstring_iterator* bxh(std.vector_wstring* t, std.vector_wstring_iterator* result)
 	{
 		*(int*)result = *(int*)t;
 		return result;
 	}
 
-	internal static unsafe std.ib* bxi(std.gx* t, std.ib* result)
+	internal static unsafe std.vector_wstring_iterator* bxi(std.vector_wstring* t, std.vector_wstring_iterator* result)
 	{
 		*(int*)result = *(int*)((IntPtr)t + 4);
 		return result;
@@ -380,7 +380,7 @@ internal partial class Module1
 	/// Appends a copy of a 28-byte string to a list laid out like the one in bxa, with the same
 	/// rule for a value that lives inside the list.
 	/// </summary>
-	internal static unsafe void bxj(std.gx* t, std.fe* _Val)
+	internal static unsafe void bxj(std.vector_wstring* t, std.wstring* _Val)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 4));
 		bool flag;
@@ -400,9 +400,9 @@ internal partial class Module1
 			{
 				byr(t, 1u);
 			}
-			std.fe* ptr = (std.fe*)(num2 * 28 + (nint)(*(int*)t));
-			std.fe* ptr2 = *(std.fe**)((IntPtr)t + 4);
-			std.fe* ptr3 = ptr2;
+			std.wstring* ptr = (std.wstring*)(num2 * 28 + (nint)(*(int*)t));
+			std.wstring* ptr2 = *(std.wstring**)((IntPtr)t + 4);
+			std.wstring* ptr3 = ptr2;
 			bool flag2 = false;
 			try
 			{
@@ -436,7 +436,7 @@ internal partial class Module1
 			byr(t, 1u);
 		}
 		void* ptr4 = (void*)(*(int*)((IntPtr)t + 4));
-		std.fe* ptr5 = (std.fe*)ptr4;
+		std.wstring* ptr5 = (std.wstring*)ptr4;
 		bool flag3 = false;
 		try
 		{
@@ -449,7 +449,7 @@ internal partial class Module1
 				*(int*)((IntPtr)ptr4 + 20) = 7;
 				*(int*)((IntPtr)ptr4 + 16) = 0;
 				*(short*)ptr4 = 0;
-				blw((std.fe*)ptr4, _Val, 0u, uint.MaxValue);
+				blw((std.wstring*)ptr4, _Val, 0u, uint.MaxValue);
 				flag3 = true;
 			}
 		}
@@ -463,29 +463,29 @@ internal partial class Module1
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 28;
 	}
 
-	internal static unsafe std.fe* bxk(std.ic* t)
+	internal static unsafe std.wstring* bxk(std.vector_wstring_const_iterator* t)
 	{
-		return (std.fe*)(*(int*)t);
+		return (std.wstring*)(*(int*)t);
 	}
 
 	/// <summary>
 	/// Advances by one 28-byte string.
 	/// </summary>
-	internal static unsafe std.ic* bxl(std.ic* t)
+	internal static unsafe std.vector_wstring_const_iterator* bxl(std.vector_wstring_const_iterator* t)
 	{
 		*(int*)t = *(int*)t + 28;
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxm(std.ic* t, std.ic* _Right)
+	internal static unsafe bool bxm(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* _Right)
 	{
 		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
 	}
 
-	internal static unsafe void bxn(std.ia* t)
+	internal static unsafe void bxn(std.map_pair* t)
 	{
-		std.ia* ptr = (std.ia*)((IntPtr)t + 20);
+		std.map_pair* ptr = (std.map_pair*)((IntPtr)t + 20);
 		if (8u <= *(uint*)ptr)
 		{
 			delete((void*)(*(int*)t));
@@ -507,17 +507,17 @@ internal partial class Module1
 		*(short*)t = 0;
 	}
 
-	internal static unsafe std.ik._Node** bxq(std.hx* t)
+	internal static unsafe std.multimap_wstring_nod._Node** bxq(std.multimap_wstring* t)
 	{
-		return (std.ik._Node**)(*(int*)((IntPtr)t + 4));
+		return (std.multimap_wstring_nod._Node**)(*(int*)((IntPtr)t + 4));
 	}
 
-	internal static unsafe void bxs(std.il* t)
+	internal static unsafe void bxs(std.multimap_wstring_val* t)
 	{
 		delete((void*)(*(int*)((IntPtr)t + 4)));
 	}
 
-	internal static unsafe std.ig* bxt(std.ig* t)
+	internal static unsafe std.allocator_map_pair* bxt(std.allocator_map_pair* t)
 	{
 		return t;
 	}
@@ -527,7 +527,7 @@ internal partial class Module1
 	/// ccq.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxu(std.hr* t, std.fe* _Left, std.fe* _Right)
+	internal static unsafe bool bxu(std.less_wstring* t, std.wstring* _Left, std.wstring* _Right)
 	{
 		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
 		char* ptr;
@@ -544,26 +544,26 @@ internal partial class Module1
 		return ccq(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), ptr, num) < 0;
 	}
 
-	internal static unsafe std.fi* bxw(std.hz* t, std.fi* result, std.fe* _Keyval)
+	internal static unsafe std.map_wstring_iterator* bxw(std.map_wstring* t, std.map_wstring_iterator* result, std.wstring* _Keyval)
 	{
 		*(int*)result = (int)bzc(t, _Keyval);
 		return result;
 	}
 
-	internal static unsafe std.im._Node** bxx(std.hz* t)
+	internal static unsafe std.map_wstring_nod._Node** bxx(std.map_wstring* t)
 	{
-		return (std.im._Node**)(*(int*)((IntPtr)t + 4));
+		return (std.map_wstring_nod._Node**)(*(int*)((IntPtr)t + 4));
 	}
 
-	internal static unsafe void bxz(std.io* t)
+	internal static unsafe void bxz(std.map_wstring_val* t)
 	{
 		delete((void*)(*(int*)((IntPtr)t + 4)));
 	}
 
-	internal static unsafe std.fe* bya(std.im._Node* _Pnode)
+	internal static unsafe std.wstring* bya(std.map_wstring_nod._Node* _Pnode)
 	{
 		// The node's string value starts at offset 12, after the link pointers at 0, 4 and 8.
-		return (std.fe*)((IntPtr)_Pnode + 12);
+		return (std.wstring*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe std.ev* bgz(std.ev* t)
@@ -571,7 +571,7 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe std.ip* byc(std.hs* t, std.ip* result)
+	internal static unsafe std.vector_PathElement_iterator* byc(std.vector_PathElement* t, std.vector_PathElement_iterator* result)
 	{
 		*(int*)result = *(int*)((IntPtr)t + 4);
 		return result;
@@ -581,7 +581,7 @@ internal partial class Module1
 	/// True only when _Ptr lies in [first, last), that is, it points at a current item.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byd(std.hs* t, _PathElement* _Ptr)
+	internal static unsafe bool byd(std.vector_PathElement* t, _PathElement* _Ptr)
 	{
 		bool result;
 		if (!((uint)_Ptr >= (uint)(*(int*)((IntPtr)t + 4))) && (uint)(*(int*)t) <= (uint)_Ptr)
@@ -595,63 +595,63 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void byf(std.hs* t, _PathElement* first, _PathElement* last)
+	internal static unsafe void byf(std.vector_PathElement* t, _PathElement* first, _PathElement* last)
 	{
 	}
 
-	internal static unsafe std.fi* byg(std.fi* t, std.im._Node* _Pnode, std.io* _Plist)
-	{
-		*(int*)t = (int)_Pnode;
-		return t;
-	}
-
-	internal static unsafe std.ia* byh(std.fi* t)
-	{
-		return (std.ia*)(*(int*)t + 12);
-	}
-
-	internal static unsafe std.hp* byi(std.hp* t)
-	{
-		bzo((std.iq*)t);
-		return t;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byj(std.hp* t, std.hp* _Right)
-	{
-		return *(int*)t == *(int*)_Right;
-	}
-
-	internal static unsafe std.im._Node* byk(std.iq* t)
-	{
-		return (std.im._Node*)(*(int*)t);
-	}
-
-	internal static unsafe std.hy* bym(std.hy* t, std.ik._Node* _Pnode, std.il* _Plist)
+	internal static unsafe std.map_wstring_iterator* byg(std.map_wstring_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.ia* byn(std.hy* t)
+	internal static unsafe std.map_pair* byh(std.map_wstring_iterator* t)
 	{
-		return (std.ia*)(*(int*)t + 12);
+		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.hq* byo(std.hq* t)
+	internal static unsafe std.map_wstring_const_iterator* byi(std.map_wstring_const_iterator* t)
 	{
-		bzs((std.iu*)t);
+		bzo((std.map_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byp(std.hq* t, std.hq* _Right)
+	internal static unsafe bool byj(std.map_wstring_const_iterator* t, std.map_wstring_const_iterator* _Right)
+	{
+		return *(int*)t == *(int*)_Right;
+	}
+
+	internal static unsafe std.map_wstring_nod._Node* byk(std.map_wstring_unchecked_const_iterator* t)
+	{
+		return (std.map_wstring_nod._Node*)(*(int*)t);
+	}
+
+	internal static unsafe std.multimap_wstring_iterator* bym(std.multimap_wstring_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
+	{
+		*(int*)t = (int)_Pnode;
+		return t;
+	}
+
+	internal static unsafe std.map_pair* byn(std.multimap_wstring_iterator* t)
+	{
+		return (std.map_pair*)(*(int*)t + 12);
+	}
+
+	internal static unsafe std.multimap_wstring_const_iterator* byo(std.multimap_wstring_const_iterator* t)
+	{
+		bzs((std.multimap_wstring_unchecked_const_iterator*)t);
+		return t;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool byp(std.multimap_wstring_const_iterator* t, std.multimap_wstring_const_iterator* _Right)
 	{
 		return *(int*)t == *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byq(std.gx* t, std.fe* _Ptr)
+	internal static unsafe bool byq(std.vector_wstring* t, std.wstring* _Ptr)
 	{
 		bool result;
 		if (!((uint)_Ptr >= (uint)(*(int*)((IntPtr)t + 4))) && (uint)(*(int*)t) <= (uint)_Ptr)
@@ -665,54 +665,54 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bys(std.gx* t, std.fe* first, std.fe* last)
+	internal static unsafe void bys(std.vector_wstring* t, std.wstring* first, std.wstring* last)
 	{
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byt(std.ic* t, std.ic* _Right)
+	internal static unsafe bool byt(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* _Right)
 	{
 		return *(int*)t == *(int*)_Right;
 	}
 
-	internal static unsafe std.ib* byu(std.ib* t, std.fe* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_wstring_iterator* byu(std.vector_wstring_iterator* t, std.wstring* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)t = (int)_Parg;
 		return t;
 	}
 
-	internal static unsafe _PathElement* byv(std.ip* t)
+	internal static unsafe _PathElement* byv(std.vector_PathElement_iterator* t)
 	{
 		return (_PathElement*)(*(int*)t);
 	}
 
-	internal static unsafe std.ik._Node** byz(std.ik._Node* _Pnode)
+	internal static unsafe std.multimap_wstring_nod._Node** byz(std.multimap_wstring_nod._Node* _Pnode)
 	{
-		return (std.ik._Node**)_Pnode;
+		return (std.multimap_wstring_nod._Node**)_Pnode;
 	}
 
 	[SpecialName]
-	internal static unsafe std.ig* bxt(std.ig* t, std.ig* right)
+	internal static unsafe std.allocator_map_pair* bxt(std.allocator_map_pair* t, std.allocator_map_pair* right)
 	{
 		return t;
 	}
 
-	internal static unsafe void bza(std.ir* t, std.ik._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void bza(std.allocator_multimap_wstring_node* t, std.multimap_wstring_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe std.im._Node** bze(std.im._Node* _Pnode)
+	internal static unsafe std.map_wstring_nod._Node** bze(std.map_wstring_nod._Node* _Pnode)
 	{
-		return (std.im._Node**)_Pnode;
+		return (std.map_wstring_nod._Node**)_Pnode;
 	}
 
-	internal static unsafe std.ia* bzf(std.im._Node* _Pnode)
+	internal static unsafe std.map_pair* bzf(std.map_wstring_nod._Node* _Pnode)
 	{
-		return (std.ia*)((IntPtr)_Pnode + 12);
+		return (std.map_pair*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe void bzg(std.it* t, std.im._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void bzg(std.allocator_map_wstring_node* t, std.map_wstring_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -720,12 +720,12 @@ internal partial class Module1
 	/// <summary>
 	/// Capacity is (end - first) / 32.
 	/// </summary>
-	internal static unsafe uint bzi(std.hs* t)
+	internal static unsafe uint bzi(std.vector_PathElement* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) >> 5;
 	}
 
-	internal static unsafe uint bzj(std.hs* t)
+	internal static unsafe uint bzj(std.vector_PathElement* t)
 	{
 		return 134217727u;
 	}
@@ -733,7 +733,7 @@ internal partial class Module1
 	/// <summary>
 	/// Proposes a new capacity that is never below _Count.
 	/// </summary>
-	internal static unsafe uint bzk(std.hs* t, uint _Count)
+	internal static unsafe uint bzk(std.vector_PathElement* t, uint _Count)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) >> 5;
 		uint num2 = num >> 1;
@@ -757,32 +757,32 @@ internal partial class Module1
 		return num4;
 	}
 
-	internal static unsafe std.hp* bzm(std.hp* t, std.im._Node* _Pnode, std.io* _Plist)
+	internal static unsafe std.map_wstring_const_iterator* bzm(std.map_wstring_const_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.ia* bzn(std.hp* t)
+	internal static unsafe std.map_pair* bzn(std.map_wstring_const_iterator* t)
 	{
-		return (std.ia*)(*(int*)t + 12);
+		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.hq* bzq(std.hq* t, std.ik._Node* _Pnode, std.il* _Plist)
+	internal static unsafe std.multimap_wstring_const_iterator* bzq(std.multimap_wstring_const_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.ia* bzr(std.hq* t)
+	internal static unsafe std.map_pair* bzr(std.multimap_wstring_const_iterator* t)
 	{
-		return (std.ia*)(*(int*)t + 12);
+		return (std.map_pair*)(*(int*)t + 12);
 	}
 
 	/// <summary>
 	/// Capacity in 28-byte strings.
 	/// </summary>
-	internal static unsafe uint bzu(std.gx* t)
+	internal static unsafe uint bzu(std.vector_wstring* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) / 28u;
 	}
@@ -790,17 +790,17 @@ internal partial class Module1
 	/// <summary>
 	/// Count of 28-byte strings.
 	/// </summary>
-	internal static unsafe uint bzv(std.gx* t)
+	internal static unsafe uint bzv(std.vector_wstring* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 4) - *(int*)t) / 28u;
 	}
 
-	internal static unsafe uint bzw(std.gx* t)
+	internal static unsafe uint bzw(std.vector_wstring* t)
 	{
 		return 153391689u;
 	}
 
-	internal static unsafe uint bzx(std.gx* t, uint _Count)
+	internal static unsafe uint bzx(std.vector_wstring* t, uint _Count)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) / 28u;
 		uint num2 = num >> 1;
@@ -823,17 +823,17 @@ internal partial class Module1
 		return num4;
 	}
 
-	internal static unsafe std.ic* bzz(std.ic* t, std.fe* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_wstring_const_iterator* bzz(std.vector_wstring_const_iterator* t, std.wstring* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)t = (int)_Parg;
 		return t;
 	}
 
-	internal static unsafe void caa(std.ic* t, std.ic* right)
+	internal static unsafe void caa(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* right)
 	{
 	}
 
-	internal static unsafe std.ip* cab(std.ip* t, _PathElement* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_PathElement_iterator* cab(std.vector_PathElement_iterator* t, _PathElement* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)t = (int)_Parg;
 		return t;
@@ -842,18 +842,18 @@ internal partial class Module1
 	/// <summary>
 	/// Steps back _Off items of 32 bytes. A negative _Off steps forward.
 	/// </summary>
-	internal static unsafe std.ip* cac(std.ip* t, int _Off)
+	internal static unsafe std.vector_PathElement_iterator* cac(std.vector_PathElement_iterator* t, int _Off)
 	{
 		*(int*)t = *(int*)t + _Off * -32;
 		return t;
 	}
 
-	internal static unsafe _PathElement* cad(std.iv* t)
+	internal static unsafe _PathElement* cad(std.vector_PathElement_const_iterator* t)
 	{
 		return (_PathElement*)(*(int*)t);
 	}
 
-	internal static unsafe sbyte* caf(std.ik._Node* _Pnode)
+	internal static unsafe sbyte* caf(std.multimap_wstring_nod._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 44;
 	}
@@ -861,69 +861,69 @@ internal partial class Module1
 	/// <summary>
 	/// A nonzero byte here marks the sentinel node. The walks in cbf and cbm stop on it.
 	/// </summary>
-	internal static unsafe sbyte* cag(std.ik._Node* _Pnode)
+	internal static unsafe sbyte* cag(std.multimap_wstring_nod._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 45;
 	}
 
-	internal static unsafe std.ik._Node** cah(std.ik._Node* _Pnode)
+	internal static unsafe std.multimap_wstring_nod._Node** cah(std.multimap_wstring_nod._Node* _Pnode)
 	{
-		return (std.ik._Node**)((IntPtr)_Pnode + 4);
+		return (std.multimap_wstring_nod._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.ik._Node** cai(std.ik._Node* _Pnode)
+	internal static unsafe std.multimap_wstring_nod._Node** cai(std.multimap_wstring_nod._Node* _Pnode)
 	{
-		return (std.ik._Node**)((IntPtr)_Pnode + 8);
+		return (std.multimap_wstring_nod._Node**)((IntPtr)_Pnode + 8);
 	}
 
-	internal static unsafe std.ia* caj(std.ik._Node* _Pnode)
+	internal static unsafe std.map_pair* caj(std.multimap_wstring_nod._Node* _Pnode)
 	{
-		return (std.ia*)((IntPtr)_Pnode + 12);
+		return (std.map_pair*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe std.ik* cal(std.ik* t, std.hr* _Parg, std.ig* _Al)
+	internal static unsafe std.multimap_wstring_nod* cal(std.multimap_wstring_nod* t, std.less_wstring* _Parg, std.allocator_map_pair* _Al)
 	{
-		std.hr hr = *_Parg;
+		std.less_wstring comp = *_Parg;
 		return t;
 	}
 
-	internal static unsafe std.ik._Node* cam(std.ir* t, uint _Count)
+	internal static unsafe std.multimap_wstring_nod._Node* cam(std.allocator_multimap_wstring_node* t, uint _Count)
 	{
 		return cck(_Count, null);
 	}
 
-	internal static unsafe std.im._Node** cao(std.hz* t)
+	internal static unsafe std.map_wstring_nod._Node** cao(std.map_wstring* t)
 	{
-		return (std.im._Node**)(*(int*)((IntPtr)t + 4) + 4);
+		return (std.map_wstring_nod._Node**)(*(int*)((IntPtr)t + 4) + 4);
 	}
 
-	internal static unsafe sbyte* cap(std.im._Node* _Pnode)
+	internal static unsafe sbyte* cap(std.map_wstring_nod._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 44;
 	}
 
-	internal static unsafe sbyte* caq(std.im._Node* _Pnode)
+	internal static unsafe sbyte* caq(std.map_wstring_nod._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 45;
 	}
 
-	internal static unsafe std.im._Node** car(std.im._Node* _Pnode)
+	internal static unsafe std.map_wstring_nod._Node** car(std.map_wstring_nod._Node* _Pnode)
 	{
-		return (std.im._Node**)((IntPtr)_Pnode + 4);
+		return (std.map_wstring_nod._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.im._Node** cas(std.im._Node* _Pnode)
+	internal static unsafe std.map_wstring_nod._Node** cas(std.map_wstring_nod._Node* _Pnode)
 	{
-		return (std.im._Node**)((IntPtr)_Pnode + 8);
+		return (std.map_wstring_nod._Node**)((IntPtr)_Pnode + 8);
 	}
 
-	internal static unsafe std.im* cau(std.im* t, std.hr* _Parg, std.ig* _Al)
+	internal static unsafe std.map_wstring_nod* cau(std.map_wstring_nod* t, std.less_wstring* _Parg, std.allocator_map_pair* _Al)
 	{
-		std.hr hr = *_Parg;
+		std.less_wstring comp = *_Parg;
 		return t;
 	}
 
-	internal static unsafe std.im._Node* cav(std.it* t, uint _Count)
+	internal static unsafe std.map_wstring_nod._Node* cav(std.allocator_map_wstring_node* t, uint _Count)
 	{
 		return ccm(_Count, null);
 	}
@@ -932,7 +932,7 @@ internal partial class Module1
 	/// Runs cgr on each item in [_First, _Last). An empty range does nothing, and no memory is
 	/// freed here.
 	/// </summary>
-	internal static unsafe void caw(std.hs* t, _PathElement* _First, _PathElement* _Last)
+	internal static unsafe void caw(std.vector_PathElement* t, _PathElement* _First, _PathElement* _Last)
 	{
 		if (_First != _Last)
 		{
@@ -946,45 +946,45 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void cax(std.iw* t, _PathElement* _Ptr, uint __unnamed001)
+	internal static unsafe void cax(std.allocator_PathElement* t, _PathElement* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe _PathElement* cay(std.iw* t, uint _Count)
+	internal static unsafe _PathElement* cay(std.allocator_PathElement* t, uint _Count)
 	{
 		return cco(_Count, null);
 	}
 
-	internal static unsafe uint caz(std.iw* t)
+	internal static unsafe uint caz(std.allocator_PathElement* t)
 	{
 		return 134217727u;
 	}
 
-	internal static unsafe std.iq* cba(std.iq* t, std.im._Node* _Pnode, std.io* _Plist)
+	internal static unsafe std.map_wstring_unchecked_const_iterator* cba(std.map_wstring_unchecked_const_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.iu* cbb(std.iu* t, std.ik._Node* _Pnode, std.il* _Plist)
+	internal static unsafe std.multimap_wstring_unchecked_const_iterator* cbb(std.multimap_wstring_unchecked_const_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.fe* cbc(std.gl* t, uint _Count)
+	internal static unsafe std.wstring* cbc(std.allocator_wstring* t, uint _Count)
 	{
 		return ccp(_Count, null);
 	}
 
-	internal static unsafe std.ip* cbd(std.ip* t, int _Off)
+	internal static unsafe std.vector_PathElement_iterator* cbd(std.vector_PathElement_iterator* t, int _Off)
 	{
 		*(int*)t = *(int*)t + _Off * 32;
 		return t;
 	}
 
-	internal static unsafe std.iv* cbe(std.iv* t, _PathElement* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_PathElement_const_iterator* cbe(std.vector_PathElement_const_iterator* t, _PathElement* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)t = (int)_Parg;
 		return t;
@@ -995,19 +995,19 @@ internal partial class Module1
 	/// offset 8, so call depth stays within the tree height. A nonzero byte at offset 45 marks the
 	/// sentinel where the walk stops, so a sentinel root frees nothing.
 	/// </summary>
-	internal static unsafe void cbf(std.hx* t, std.ik._Node* _Rootnode)
+	internal static unsafe void cbf(std.multimap_wstring* t, std.multimap_wstring_nod._Node* _Rootnode)
 	{
-		std.ik._Node* ptr = _Rootnode;
+		std.multimap_wstring_nod._Node* ptr = _Rootnode;
 		if (*(sbyte*)((IntPtr)_Rootnode + 45) == 0)
 		{
 			do
 			{
-				cbf(t, (std.ik._Node*)(*(int*)((IntPtr)ptr + 8)));
+				cbf(t, (std.multimap_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8)));
 				// The next node is read before this node is deleted.
-				ptr = (std.ik._Node*)(*(int*)ptr);
+				ptr = (std.multimap_wstring_nod._Node*)(*(int*)ptr);
 				// The node's string value at offset 12 is reset before the node's memory goes.
-				std.ia* ptr2 = (std.ia*)((IntPtr)_Rootnode + 12);
-				std.ia* ptr3 = (std.ia*)((IntPtr)ptr2 + 20);
+				std.map_pair* ptr2 = (std.map_pair*)((IntPtr)_Rootnode + 12);
+				std.map_pair* ptr3 = (std.map_pair*)((IntPtr)ptr2 + 20);
 				if (8u <= *(uint*)ptr3)
 				{
 					delete((void*)(*(int*)ptr2));
@@ -1022,17 +1022,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.ik._Node** cbh(std.hx* t)
+	internal static unsafe std.multimap_wstring_nod._Node** cbh(std.multimap_wstring* t)
 	{
-		return (std.ik._Node**)(*(int*)((IntPtr)t + 4) + 8);
+		return (std.multimap_wstring_nod._Node**)(*(int*)((IntPtr)t + 4) + 8);
 	}
 
-	internal static unsafe std.ik._Node** cbi(std.hx* t)
+	internal static unsafe std.multimap_wstring_nod._Node** cbi(std.multimap_wstring* t)
 	{
-		return (std.ik._Node**)(*(int*)((IntPtr)t + 4) + 4);
+		return (std.multimap_wstring_nod._Node**)(*(int*)((IntPtr)t + 4) + 4);
 	}
 
-	internal static unsafe std.iy* cbl(std.iy* t, std.hr _Parg)
+	internal static unsafe std.multimap_wstring_traits* cbl(std.multimap_wstring_traits* t, std.less_wstring _Parg)
 	{
 		return t;
 	}
@@ -1040,17 +1040,17 @@ internal partial class Module1
 	/// <summary>
 	/// Same subtree free as cbf, for the other node type.
 	/// </summary>
-	internal static unsafe void cbm(std.hz* t, std.im._Node* _Rootnode)
+	internal static unsafe void cbm(std.map_wstring* t, std.map_wstring_nod._Node* _Rootnode)
 	{
-		std.im._Node* ptr = _Rootnode;
+		std.map_wstring_nod._Node* ptr = _Rootnode;
 		if (*(sbyte*)((IntPtr)_Rootnode + 45) == 0)
 		{
 			do
 			{
-				cbm(t, (std.im._Node*)(*(int*)((IntPtr)ptr + 8)));
-				ptr = (std.im._Node*)(*(int*)ptr);
-				std.ia* ptr2 = (std.ia*)((IntPtr)_Rootnode + 12);
-				std.ia* ptr3 = (std.ia*)((IntPtr)ptr2 + 20);
+				cbm(t, (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8)));
+				ptr = (std.map_wstring_nod._Node*)(*(int*)ptr);
+				std.map_pair* ptr2 = (std.map_pair*)((IntPtr)_Rootnode + 12);
+				std.map_pair* ptr3 = (std.map_pair*)((IntPtr)ptr2 + 20);
 				if (8u <= *(uint*)ptr3)
 				{
 					delete((void*)(*(int*)ptr2));
@@ -1065,22 +1065,22 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.im._Node** cbo(std.hz* t)
+	internal static unsafe std.map_wstring_nod._Node** cbo(std.map_wstring* t)
 	{
-		return (std.im._Node**)(*(int*)((IntPtr)t + 4) + 8);
+		return (std.map_wstring_nod._Node**)(*(int*)((IntPtr)t + 4) + 8);
 	}
 
-	internal static unsafe std.iz* cbr(std.iz* t, std.hr _Parg)
+	internal static unsafe std.map_wstring_traits* cbr(std.map_wstring_traits* t, std.less_wstring _Parg)
 	{
 		return t;
 	}
 
-	internal static unsafe std.ik._Node* cbs(std.iu* t)
+	internal static unsafe std.multimap_wstring_nod._Node* cbs(std.multimap_wstring_unchecked_const_iterator* t)
 	{
-		return (std.ik._Node*)(*(int*)t);
+		return (std.multimap_wstring_nod._Node*)(*(int*)t);
 	}
 
-	internal static unsafe std.iv* cbt(std.iv* t, int _Off)
+	internal static unsafe std.vector_PathElement_const_iterator* cbt(std.vector_PathElement_const_iterator* t, int _Off)
 	{
 		*(int*)t = *(int*)t + _Off * 32;
 		return t;
@@ -1089,9 +1089,9 @@ internal partial class Module1
 	/// <summary>
 	/// cdh builds the node from _Val, then ccs links it in at _Where and fills result.
 	/// </summary>
-	internal static unsafe std.fi* cbw(std.hz* t, std.fi* result, std.hp _Where, std.ia* _Val)
+	internal static unsafe std.map_wstring_iterator* cbw(std.map_wstring* t, std.map_wstring_iterator* result, std.map_wstring_const_iterator _Where, std.map_pair* _Val)
 	{
-		ccs(t, result, _Where, cdh((std.io*)t, _Val));
+		ccs(t, result, _Where, cdh((std.map_wstring_val*)t, _Val));
 		return result;
 	}
 
@@ -1104,7 +1104,7 @@ internal partial class Module1
 	/// Copies into _Pdest with dfz. A null destination is skipped, and the delete runs only if dfz
 	/// throws.
 	/// </summary>
-	internal static unsafe void cby(std.iw* _Alval, _PathElement* _Pdest, _PathElement* _Src)
+	internal static unsafe void cby(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
 	{
 		_PathElement* ptr = _Pdest;
 		bool flag = false;
@@ -1129,7 +1129,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void cbz(std.iw* _Alval, _PathElement* _Pdest, _PathElement* _Src)
+	internal static unsafe void cbz(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
 	{
 		void* ptr = (void*)_Pdest;
 		_PathElement* ptr2 = _Pdest;
@@ -1155,7 +1155,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.fe* cca(std.fe* _Val)
+	internal static unsafe std.wstring* cca(std.wstring* _Val)
 	{
 		return _Val;
 	}
@@ -1164,9 +1164,9 @@ internal partial class Module1
 	/// Copy-constructs a string into _Pdest. A null slot is left alone, and the delete runs only if
 	/// blw throws.
 	/// </summary>
-	internal static unsafe void ccb(std.gl* _Alval, std.fe* _Pdest, std.fe* _Src)
+	internal static unsafe void ccb(std.allocator_wstring* _Alval, std.wstring* _Pdest, std.wstring* _Src)
 	{
-		std.fe* ptr = _Pdest;
+		std.wstring* ptr = _Pdest;
 		bool flag = false;
 		try
 		{
@@ -1193,7 +1193,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ccc(std.fe* _Left, std.fe* _Right)
+	internal static unsafe bool ccc(std.wstring* _Left, std.wstring* _Right)
 	{
 		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
 		char* ptr;
@@ -1208,9 +1208,9 @@ internal partial class Module1
 		return ccq(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), ptr, num) < 0;
 	}
 
-	internal static unsafe std.fe* ccd(std.ia* _Val)
+	internal static unsafe std.wstring* ccd(std.map_pair* _Val)
 	{
-		return (std.fe*)_Val;
+		return (std.wstring*)_Val;
 	}
 
 	internal static unsafe OLMArchiveEntry** cce(OLMArchiveEntry** _Arg)
@@ -1218,26 +1218,26 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe _PathElement* ccf(std.hs* t, _PathElement* _First, _PathElement* _Last, _PathElement* _Ptr)
+	internal static unsafe _PathElement* ccf(std.vector_PathElement* t, _PathElement* _First, _PathElement* _Last, _PathElement* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return cek(_First, _Last, _Ptr, (std.iw*)((IntPtr)t + 12), null, tag);
+		return cek(_First, _Last, _Ptr, (std.allocator_PathElement*)((IntPtr)t + 12), null, tag);
 	}
 
-	internal static unsafe std.fe* ccg(std.gx* t, std.fe* _First, std.fe* _Last, std.fe* _Ptr)
+	internal static unsafe std.wstring* ccg(std.vector_wstring* t, std.wstring* _First, std.wstring* _Last, std.wstring* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return cem(_First, _Last, _Ptr, (std.gl*)((IntPtr)t + 12), null, tag);
+		return cem(_First, _Last, _Ptr, (std.allocator_wstring*)((IntPtr)t + 12), null, tag);
 	}
 
-	internal static unsafe std.ia* cch(std.ia* _Val)
+	internal static unsafe std.map_pair* cch(std.map_pair* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void cci(std.ig* _Alval, std.ia* _Pdest)
+	internal static unsafe void cci(std.allocator_map_pair* _Alval, std.map_pair* _Pdest)
 	{
-		std.ia* ptr = (std.ia*)((IntPtr)_Pdest + 20);
+		std.map_pair* ptr = (std.map_pair*)((IntPtr)_Pdest + 20);
 		if (8u <= *(uint*)ptr)
 		{
 			delete((void*)(*(int*)_Pdest));
@@ -1247,17 +1247,17 @@ internal partial class Module1
 		*(short*)_Pdest = 0;
 	}
 
-	internal static unsafe std.ir* ccj(std.ir* t, std.ig* allocator)
+	internal static unsafe std.allocator_multimap_wstring_node* ccj(std.allocator_multimap_wstring_node* t, std.allocator_map_pair* allocator)
 	{
 		return t;
 	}
 
-	internal static unsafe std.it* ccl(std.it* t, std.ig* allocator)
+	internal static unsafe std.allocator_map_wstring_node* ccl(std.allocator_map_wstring_node* t, std.allocator_map_pair* allocator)
 	{
 		return t;
 	}
 
-	internal static unsafe void ccn(_PathElement* _First, _PathElement* _Last, std.iw* _Al)
+	internal static unsafe void ccn(_PathElement* _First, _PathElement* _Last, std.allocator_PathElement* _Al)
 	{
 		if (_First != _Last)
 		{
@@ -1274,7 +1274,7 @@ internal partial class Module1
 	/// <summary>
 	/// Three-way compare of two whole strings. The sign of the result gives the order.
 	/// </summary>
-	internal static unsafe int ccq(std.fe* t, std.fe* _Right)
+	internal static unsafe int ccq(std.wstring* t, std.wstring* _Right)
 	{
 		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
 		char* ptr;
@@ -1289,9 +1289,9 @@ internal partial class Module1
 		return ccq(t, 0u, (uint)(*(int*)((IntPtr)t + 16)), ptr, num);
 	}
 
-	internal static unsafe void ccr(std.ig* t, std.ia* _Ptr)
+	internal static unsafe void ccr(std.allocator_map_pair* t, std.map_pair* _Ptr)
 	{
-		std.ia* ptr = (std.ia*)((IntPtr)_Ptr + 20);
+		std.map_pair* ptr = (std.map_pair*)((IntPtr)_Ptr + 20);
 		if (8u <= *(uint*)ptr)
 		{
 			delete((void*)(*(int*)_Ptr));
@@ -1301,7 +1301,7 @@ internal partial class Module1
 		*(short*)_Ptr = 0;
 	}
 
-	internal static unsafe void cct(std.iw* t, _PathElement* _Ptr, _PathElement* _Val)
+	internal static unsafe void cct(std.allocator_PathElement* t, _PathElement* _Ptr, _PathElement* _Val)
 	{
 		void* ptr = (void*)_Ptr;
 		_PathElement* ptr2 = _Ptr;
@@ -1330,41 +1330,41 @@ internal partial class Module1
 	/// <summary>
 	/// The tree's element count is kept at offset 8.
 	/// </summary>
-	internal static unsafe uint ccu(std.hz* t)
+	internal static unsafe uint ccu(std.map_wstring* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 8));
 	}
 
-	internal static unsafe std.hp* bzm(std.hp* t)
+	internal static unsafe std.map_wstring_const_iterator* bzm(std.map_wstring_const_iterator* t)
 	{
 		*(int*)t = 0;
 		return t;
 	}
 
-	internal static unsafe std.hp* ccw(std.hp* t)
+	internal static unsafe std.map_wstring_const_iterator* ccw(std.map_wstring_const_iterator* t)
 	{
-		ccz((std.iq*)t);
+		ccz((std.map_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
-	internal static unsafe uint ccx(std.hz* t)
+	internal static unsafe uint ccx(std.map_wstring* t)
 	{
 		return 134217727u;
 	}
 
-	internal static unsafe std.fi* ccy(std.fi* t)
+	internal static unsafe std.map_wstring_iterator* ccy(std.map_wstring_iterator* t)
 	{
-		ccz((std.iq*)t);
+		ccz((std.map_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
-	internal static unsafe std.iq* cba(std.iq* t)
+	internal static unsafe std.map_wstring_unchecked_const_iterator* cba(std.map_wstring_unchecked_const_iterator* t)
 	{
 		*(int*)t = 0;
 		return t;
 	}
 
-	internal static unsafe uint cdb(std.ig* t)
+	internal static unsafe uint cdb(std.allocator_map_pair* t)
 	{
 		return 134217727u;
 	}

@@ -53,21 +53,21 @@ internal struct OLMRecipient
 internal partial class Module1
 {
 	/// <summary>
-	/// Owning holders of one pointer slot: an OLMEmailMessage (hk), an OLMContact (hl) and an
-	/// OLMAppointment (hm).
+	/// Owning holders of one pointer slot: an OLMEmailMessage, an OLMContact and an
+	/// OLMAppointment.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hk
+	internal struct OLMEmailMessagePtr
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hl
+	internal struct OLMContactPtr
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hm
+	internal struct OLMAppointmentPtr
 	{
 	}
 }

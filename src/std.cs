@@ -9,15 +9,15 @@ namespace std
 	/// pointer at 0; the length at 16 and the capacity at 20.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal struct fe
+	internal struct wstring
 	{
 	}
 
 	/// <summary>
-	/// A tree value: a string, then a 4-byte value at 28.
+	/// The value of the maps: the key string, then a 4-byte mapped value at 28.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
-	internal struct ia
+	internal struct map_pair
 	{
 	}
 
@@ -30,37 +30,38 @@ namespace std
 	/// A vector of strings: first, last and end at 0, 4 and 8, the allocator at 12.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct gx
+	internal struct vector_wstring
 	{
 	}
 
 	/// <summary>
-	/// A vector of _PathElement, laid out as gx.
+	/// A vector of _PathElement, laid out as vector_wstring.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hs
+	internal struct vector_PathElement
 	{
 	}
 
 	/// <summary>
-	/// The trees and their bases: the head node pointer at 4, the size at 8.
+	/// The trees and their bases: the head node pointer at 4, the size at 8. The multimap shares the
+	/// map's key, value, order and allocator, so it differs only in allowing equal keys.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct hx
+	internal struct multimap_wstring
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct hz
+	internal struct map_wstring
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ik
+	internal struct multimap_wstring_nod
 	{
 		/// <summary>
-		/// Left at 0, parent at 4, right at 8, the value ia at 12, the colour byte at 44 and the
-		/// is-nil byte at 45.
+		/// Left at 0, parent at 4, right at 8, the value map_pair at 12, the colour byte at 44 and
+		/// the is-nil byte at 45.
 		/// </summary>
 		[StructLayout(LayoutKind.Sequential, Size = 48)]
 		internal struct _Node
@@ -69,7 +70,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct im
+	internal struct map_wstring_nod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 48)]
 		internal struct _Node
@@ -78,22 +79,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct il
+	internal struct multimap_wstring_val
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct io
+	internal struct map_wstring_val
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct iy
+	internal struct multimap_wstring_traits
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct iz
+	internal struct map_wstring_traits
 	{
 	}
 
@@ -101,52 +102,52 @@ namespace std
 	/// The iterators: one 4-byte slot holding the node or item pointer.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct fi
+	internal struct map_wstring_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hp
+	internal struct map_wstring_const_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hq
+	internal struct multimap_wstring_const_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hy
+	internal struct multimap_wstring_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ib
+	internal struct vector_wstring_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ic
+	internal struct vector_wstring_const_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ip
+	internal struct vector_PathElement_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct iq
+	internal struct map_wstring_unchecked_const_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct iu
+	internal struct multimap_wstring_unchecked_const_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct iv
+	internal struct vector_PathElement_const_iterator
 	{
 	}
 
@@ -154,32 +155,32 @@ namespace std
 	/// The empty allocators, comparator and tags.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct gl
+	internal struct allocator_wstring
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ha
+	internal struct allocator_FLATENTRY_ptr
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ig
+	internal struct allocator_map_pair
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ir
+	internal struct allocator_multimap_wstring_node
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct it
+	internal struct allocator_map_wstring_node
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct iw
+	internal struct allocator_PathElement
 	{
 	}
 
@@ -189,7 +190,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct hr
+	internal struct less_wstring
 	{
 	}
 
