@@ -31,7 +31,7 @@ internal partial class Module1
 	/// buffer of that capacity. The characters are copied before the old buffer is freed, so _Ptr
 	/// may point into this string.
 	/// </summary>
-	internal static unsafe std.wstring* blw(std.wstring* t, char* _Ptr, uint _Count)
+	internal static unsafe std.wstring* wstring_assign(std.wstring* t, char* _Ptr, uint _Count)
 	{
 		uint num = *(uint*)((IntPtr)t + 20);
 		char* ptr;
@@ -60,7 +60,7 @@ internal partial class Module1
 	/// Assigns _Count characters of _Right from _Roff. The count is clipped to what _Right holds
 	/// from there, so uint.MaxValue takes the rest.
 	/// </summary>
-	internal static unsafe std.wstring* blw(std.wstring* t, std.wstring* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.wstring* wstring_assign(std.wstring* t, std.wstring* _Right, uint _Roff, uint _Count)
 	{
 		uint num = (uint)(*(int*)((IntPtr)_Right + 16)) - _Roff;
 		if (_Count < num)
@@ -68,14 +68,14 @@ internal partial class Module1
 			num = _Count;
 		}
 		char* ptr = (8u <= *(uint*)((IntPtr)_Right + 20)) ? (char*)(*(int*)_Right) : (char*)_Right;
-		return blw(t, ptr + _Roff, num);
+		return wstring_assign(t, ptr + _Roff, num);
 	}
 
 	/// <summary>
 	/// Three-way compare of up to _N0 characters of the string from _Off with _Count characters at
 	/// _Ptr. The first differing character decides; else the shorter orders first.
 	/// </summary>
-	internal static unsafe int ccq(std.wstring* t, uint _Off, uint _N0, char* _Ptr, uint _Count)
+	internal static unsafe int wstring_compare(std.wstring* t, uint _Off, uint _N0, char* _Ptr, uint _Count)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 16)) - _Off;
 		if (_N0 < num)
@@ -95,21 +95,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Makes room for _Count more _PathElement items. When the capacity is short, the items are
-	/// copied into a new block of the capacity bzk proposes, and the old block is destroyed and
-	/// freed.
+	/// Makes room for _Count more _PathElement items. When the capacity is short, the items are copied
+	/// into a new block of the capacity vector_PathElement_Grow_to proposes, and the old block is
+	/// destroyed and freed.
 	/// </summary>
-	internal static unsafe void bye(std.vector_PathElement* t, uint _Count)
+	internal static unsafe void vector_PathElement_Reserve(std.vector_PathElement* t, uint _Count)
 	{
-		uint num = bwx(t);
-		if (bzi(t) < num + _Count)
+		uint num = vector_PathElement_size(t);
+		if (vector_PathElement_capacity(t) < num + _Count)
 		{
-			uint num2 = bzk(t, num + _Count);
-			_PathElement* ptr = cco(num2, null);
+			uint num2 = vector_PathElement_Grow_to(t, num + _Count);
+			_PathElement* ptr = _Allocate_PathElement(num2, null);
 			_PathElement* ptr2 = (_PathElement*)(*(int*)t);
 			_PathElement* ptr3 = (_PathElement*)(*(int*)((IntPtr)t + 4));
-			ccf(t, ptr2, ptr3, ptr);
-			caw(t, ptr2, ptr3);
+			vector_PathElement_Umove(t, ptr2, ptr3, ptr);
+			vector_PathElement_Destroy(t, ptr2, ptr3);
 			delete((void*)ptr2);
 			*(int*)t = (int)ptr;
 			*(int*)((IntPtr)t + 4) = (int)(ptr + num);
@@ -118,21 +118,22 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same as bye for a list of strings, growing by the rule in bzx.
+	/// Same as vector_PathElement_Reserve for a list of strings, growing by the rule in
+	/// vector_wstring_Grow_to.
 	/// </summary>
-	internal static unsafe void byr(std.vector_wstring* t, uint _Count)
+	internal static unsafe void vector_wstring_Reserve(std.vector_wstring* t, uint _Count)
 	{
-		uint num = bzv(t);
-		if (bzu(t) < num + _Count)
+		uint num = vector_wstring_size(t);
+		if (vector_wstring_capacity(t) < num + _Count)
 		{
-			uint num2 = bzx(t, num + _Count);
-			std.wstring* ptr = ccp(num2, null);
+			uint num2 = vector_wstring_Grow_to(t, num + _Count);
+			std.wstring* ptr = _Allocate_wstring(num2, null);
 			std.wstring* ptr2 = (std.wstring*)(*(int*)t);
 			std.wstring* ptr3 = (std.wstring*)(*(int*)((IntPtr)t + 4));
-			ccg(t, ptr2, ptr3, ptr);
+			vector_wstring_Umove(t, ptr2, ptr3, ptr);
 			for (std.wstring* ptr4 = ptr2; ptr4 != ptr3; ptr4++)
 			{
-				bvx(ptr4);
+				_Destroy_wstring(ptr4);
 			}
 			delete((void*)ptr2);
 			*(int*)t = (int)ptr;
@@ -144,7 +145,7 @@ internal partial class Module1
 	/// <summary>
 	/// Allocates room for _Count items of 32 bytes.
 	/// </summary>
-	internal static unsafe _PathElement* cco(uint _Count, _PathElement* __unnamed001)
+	internal static unsafe _PathElement* _Allocate_PathElement(uint _Count, _PathElement* __unnamed001)
 	{
 		return (_PathElement*)NativeHeap.New(_Count * 32u);
 	}
@@ -152,7 +153,7 @@ internal partial class Module1
 	/// <summary>
 	/// Allocates room for _Count strings of 28 bytes.
 	/// </summary>
-	internal static unsafe std.wstring* ccp(uint _Count, std.wstring* __unnamed001)
+	internal static unsafe std.wstring* _Allocate_wstring(uint _Count, std.wstring* __unnamed001)
 	{
 		return (std.wstring*)NativeHeap.New(_Count * 28u);
 	}
@@ -160,12 +161,12 @@ internal partial class Module1
 	/// <summary>
 	/// Allocates room for _Count tree nodes of 48 bytes.
 	/// </summary>
-	internal static unsafe std.multimap_wstring_nod._Node* cck(uint _Count, std.multimap_wstring_nod._Node* __unnamed001)
+	internal static unsafe std.multimap_wstring_nod._Node* _Allocate_multimap_wstring_node(uint _Count, std.multimap_wstring_nod._Node* __unnamed001)
 	{
 		return (std.multimap_wstring_nod._Node*)NativeHeap.New(_Count * 48u);
 	}
 
-	internal static unsafe std.map_wstring_nod._Node* ccm(uint _Count, std.map_wstring_nod._Node* __unnamed001)
+	internal static unsafe std.map_wstring_nod._Node* _Allocate_map_wstring_node(uint _Count, std.map_wstring_nod._Node* __unnamed001)
 	{
 		return (std.map_wstring_nod._Node*)NativeHeap.New(_Count * 48u);
 	}
@@ -173,22 +174,22 @@ internal partial class Module1
 	/// <summary>
 	/// Copy-constructs [_First, _Last) into raw storage at _Dest and returns the end of the copy.
 	/// </summary>
-	internal static unsafe _PathElement* cek(_PathElement* _First, _PathElement* _Last, _PathElement* _Dest, std.allocator_PathElement* _Al, _PathElement* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe _PathElement* _Uninit_move_PathElement(_PathElement* _First, _PathElement* _Last, _PathElement* _Dest, std.allocator_PathElement* _Al, _PathElement* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		while (_First != _Last)
 		{
-			cby(_Al, _Dest, _First);
+			_Cons_val_PathElement_rvalue(_Al, _Dest, _First);
 			_First++;
 			_Dest++;
 		}
 		return _Dest;
 	}
 
-	internal static unsafe std.wstring* cem(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.allocator_wstring* _Al, std.wstring* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe std.wstring* _Uninit_move_wstring(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.allocator_wstring* _Al, std.wstring* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		while (_First != _Last)
 		{
-			ccb(_Al, _Dest, _First);
+			_Cons_val_wstring(_Al, _Dest, _First);
 			_First++;
 			_Dest++;
 		}
@@ -198,17 +199,17 @@ internal partial class Module1
 	/// <summary>
 	/// Destroys a _PathElement: its string is reset and freed.
 	/// </summary>
-	internal static unsafe void cgr(_PathElement* t)
+	internal static unsafe void _PathElement_dtor(_PathElement* t)
 	{
-		bvx((std.wstring*)t);
+		_Destroy_wstring((std.wstring*)t);
 	}
 
 	/// <summary>
 	/// Copy-constructs a _PathElement: the string, then the 4-byte value at 28.
 	/// </summary>
-	internal static unsafe _PathElement* dfz(_PathElement* t, _PathElement* _Right)
+	internal static unsafe _PathElement* _PathElement_ctor(_PathElement* t, _PathElement* _Right)
 	{
-		ccb(null, (std.wstring*)t, (std.wstring*)_Right);
+		_Cons_val_wstring(null, (std.wstring*)t, (std.wstring*)_Right);
 		*(int*)((IntPtr)t + 28) = *(int*)((IntPtr)_Right + 28);
 		return t;
 	}
@@ -217,7 +218,7 @@ internal partial class Module1
 	/// Steps a tree iterator to the next node in key order: the leftmost node of the right subtree,
 	/// else the first parent reached from a left child. The head node is left where it is.
 	/// </summary>
-	internal static unsafe void bzo(std.map_wstring_unchecked_const_iterator* t)
+	internal static unsafe void map_wstring_unchecked_const_iterator_op_Increment(std.map_wstring_unchecked_const_iterator* t)
 	{
 		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)t);
 		if (*(sbyte*)((IntPtr)ptr + 45) != 0)
@@ -245,16 +246,16 @@ internal partial class Module1
 	/// <summary>
 	/// The multimap nodes are laid out as the map nodes, so the step is the same.
 	/// </summary>
-	internal static unsafe void bzs(std.multimap_wstring_unchecked_const_iterator* t)
+	internal static unsafe void multimap_wstring_unchecked_const_iterator_op_Increment(std.multimap_wstring_unchecked_const_iterator* t)
 	{
-		bzo((std.map_wstring_unchecked_const_iterator*)t);
+		map_wstring_unchecked_const_iterator_op_Increment((std.map_wstring_unchecked_const_iterator*)t);
 	}
 
 	/// <summary>
 	/// Steps a tree iterator back: from the head to the rightmost node, else to the rightmost node
 	/// of the left subtree, else to the first parent reached from a right child.
 	/// </summary>
-	internal static unsafe void ccz(std.map_wstring_unchecked_const_iterator* t)
+	internal static unsafe void map_wstring_unchecked_const_iterator_op_Decrement(std.map_wstring_unchecked_const_iterator* t)
 	{
 		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)t);
 		std.map_wstring_nod._Node* ptr2;
@@ -287,13 +288,13 @@ internal partial class Module1
 	/// <summary>
 	/// The first node whose key is not less than _Keyval, or the head when there is none.
 	/// </summary>
-	internal static unsafe std.map_wstring_nod._Node* bzc(std.map_wstring* t, std.wstring* _Keyval)
+	internal static unsafe std.map_wstring_nod._Node* map_wstring_Lbound(std.map_wstring* t, std.wstring* _Keyval)
 	{
 		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)t + 4));
 		std.map_wstring_nod._Node* ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4));
 		while (*(sbyte*)((IntPtr)ptr2 + 45) == 0)
 		{
-			if (ccc(bya(ptr2), _Keyval))
+			if (op_LessThan_wstring(map_wstring_Key(ptr2), _Keyval))
 			{
 				ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr2 + 8));
 			}
@@ -309,14 +310,14 @@ internal partial class Module1
 	/// <summary>
 	/// A new node holding a copy of _Val, its links at the head.
 	/// </summary>
-	internal static unsafe std.map_wstring_nod._Node* cdh(std.map_wstring_val* t, std.map_pair* _Val)
+	internal static unsafe std.map_wstring_nod._Node* map_wstring_val_Buynode(std.map_wstring_val* t, std.map_pair* _Val)
 	{
-		std.map_wstring_nod._Node* ptr = ccm(1u, null);
+		std.map_wstring_nod._Node* ptr = _Allocate_map_wstring_node(1u, null);
 		int num = *(int*)((IntPtr)t + 4);
 		*(int*)ptr = num;
 		*(int*)((IntPtr)ptr + 4) = num;
 		*(int*)((IntPtr)ptr + 8) = num;
-		ccb(null, bya(ptr), (std.wstring*)_Val);
+		_Cons_val_wstring(null, map_wstring_Key(ptr), (std.wstring*)_Val);
 		*(int*)((IntPtr)ptr + 40) = *(int*)((IntPtr)_Val + 28);
 		*(sbyte*)((IntPtr)ptr + 44) = 0;
 		*(sbyte*)((IntPtr)ptr + 45) = 0;
@@ -328,7 +329,7 @@ internal partial class Module1
 	/// new node is freed and the one there is returned. The head's leftmost (0), root (4) and
 	/// rightmost (8) links and the size are kept; _Where is only a hint and is not used.
 	/// </summary>
-	internal static unsafe std.map_wstring_iterator* ccs(std.map_wstring* t, std.map_wstring_iterator* result, std.map_wstring_const_iterator _Where, std.map_wstring_nod._Node* _Node)
+	internal static unsafe std.map_wstring_iterator* map_wstring_Insert_node(std.map_wstring* t, std.map_wstring_iterator* result, std.map_wstring_const_iterator _Where, std.map_wstring_nod._Node* _Node)
 	{
 		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)t + 4));
 		std.map_wstring_nod._Node* ptr2 = ptr;
@@ -337,20 +338,20 @@ internal partial class Module1
 		while (*(sbyte*)((IntPtr)ptr3 + 45) == 0)
 		{
 			ptr2 = ptr3;
-			if (ccc(bya(_Node), bya(ptr3)))
+			if (op_LessThan_wstring(map_wstring_Key(_Node), map_wstring_Key(ptr3)))
 			{
 				flag = true;
 				ptr3 = (std.map_wstring_nod._Node*)(*(int*)ptr3);
 			}
-			else if (ccc(bya(ptr3), bya(_Node)))
+			else if (op_LessThan_wstring(map_wstring_Key(ptr3), map_wstring_Key(_Node)))
 			{
 				flag = false;
 				ptr3 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr3 + 8));
 			}
 			else
 			{
-				ccr(null, bzf(_Node));
-				bzg(null, _Node, 1u);
+				allocator_map_pair_destroy(null, map_wstring_Myval(_Node));
+				allocator_map_wstring_node_deallocate(null, _Node, 1u);
 				*(int*)result = (int)ptr3;
 				return result;
 			}
@@ -386,36 +387,36 @@ internal partial class Module1
 	/// <summary>
 	/// The destructor of OLMEmailMessage: frees its body and subject.
 	/// </summary>
-	internal static unsafe void dfh(OLMEmailMessage* t)
+	internal static unsafe void OLMEmailMessage_dtor(OLMEmailMessage* t)
 	{
-		bvx((std.wstring*)((IntPtr)t + 28));
-		bvx((std.wstring*)t);
+		_Destroy_wstring((std.wstring*)((IntPtr)t + 28));
+		_Destroy_wstring((std.wstring*)t);
 	}
 
 	/// <summary>
 	/// The destructor of OLMContact: frees its email address and display name.
 	/// </summary>
-	internal static unsafe void auv(OLMContact* t)
+	internal static unsafe void OLMContact_dtor(OLMContact* t)
 	{
-		bvx((std.wstring*)((IntPtr)t + 28));
-		bvx((std.wstring*)t);
+		_Destroy_wstring((std.wstring*)((IntPtr)t + 28));
+		_Destroy_wstring((std.wstring*)t);
 	}
 
 	/// <summary>
 	/// The destructor of OLMAppointment: frees its location and summary.
 	/// </summary>
-	internal static unsafe void dfg(OLMAppointment* t)
+	internal static unsafe void OLMAppointment_dtor(OLMAppointment* t)
 	{
-		bvx((std.wstring*)((IntPtr)t + 28));
-		bvx((std.wstring*)t);
+		_Destroy_wstring((std.wstring*)((IntPtr)t + 28));
+		_Destroy_wstring((std.wstring*)t);
 	}
 
 	/// <summary>
 	/// The destructor of OLMRecipient: frees its address and name.
 	/// </summary>
-	internal static unsafe void bwa(OLMRecipient* t)
+	internal static unsafe void OLMRecipient_dtor(OLMRecipient* t)
 	{
-		bvx((std.wstring*)((IntPtr)t + 28));
-		bvx((std.wstring*)t);
+		_Destroy_wstring((std.wstring*)((IntPtr)t + 28));
+		_Destroy_wstring((std.wstring*)t);
 	}
 }

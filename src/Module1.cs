@@ -9,7 +9,7 @@ internal partial class Module1
 	/// the capacity at 20. The string is left empty with capacity 7, length 0 and a zero first
 	/// character.
 	/// </summary>
-	internal static unsafe void bvt(std.allocator_wstring* _Alval, std.wstring* _Pdest)
+	internal static unsafe void _Dest_val_wstring(std.allocator_wstring* _Alval, std.wstring* _Pdest)
 	{
 		// A capacity of 8 or more means the text is on the heap. Below that, up to 7 characters
 		// plus a terminator sit inline in the 16-byte buffer. This test must come before capacity
@@ -23,12 +23,12 @@ internal partial class Module1
 		*(short*)_Pdest = 0;
 	}
 
-	internal static unsafe FLATENTRY** bvu(FLATENTRY** t)
+	internal static unsafe FLATENTRY** _Val_type_FLATENTRY_ptr(FLATENTRY** t)
 	{
 		return null;
 	}
 
-	internal static unsafe FLATENTRY** bvv(FLATENTRY** _First, FLATENTRY** _Last, FLATENTRY** _Dest, std.allocator_FLATENTRY_ptr* __unnamed003, FLATENTRY** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe FLATENTRY** _Uninit_copy_FLATENTRY_ptr(FLATENTRY** _First, FLATENTRY** _Last, FLATENTRY** _Dest, std.allocator_FLATENTRY_ptr* __unnamed003, FLATENTRY** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
 	{
 		// Uses memmove so overlapping ranges copy correctly. The byte count is the distance
 		// rounded down to whole 4-byte entries. Example: 3 entries give 12 bytes, and the return
@@ -37,7 +37,7 @@ internal partial class Module1
 		return (FLATENTRY**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
 	}
 
-	internal static unsafe void bvw(std.allocator_wstring* t, std.wstring* _Ptr)
+	internal static unsafe void allocator_wstring_destroy(std.allocator_wstring* t, std.wstring* _Ptr)
 	{
 		if (8u <= *(uint*)((IntPtr)_Ptr + 20))
 		{
@@ -48,7 +48,7 @@ internal partial class Module1
 		*(short*)_Ptr = 0;
 	}
 
-	internal static unsafe void bvx(std.wstring* _Ptr)
+	internal static unsafe void _Destroy_wstring(std.wstring* _Ptr)
 	{
 		if (8u <= *(uint*)((IntPtr)_Ptr + 20))
 		{
@@ -63,9 +63,9 @@ internal partial class Module1
 	/// Runs the destructor function, then frees the memory only when bit 0 of flags is set. The
 	/// pointer is returned either way and must not be dereferenced after a free.
 	/// </summary>
-	internal static unsafe void* bvy(OLMRecipient* t, uint flags)
+	internal static unsafe void* OLMRecipient_deleting_dtor(OLMRecipient* t, uint flags)
 	{
-		bwa(t);
+		OLMRecipient_dtor(t);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)t);
@@ -74,9 +74,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// String version of bvy: the reset always happens, and the free only happens with bit 0.
+	/// String version of OLMRecipient_deleting_dtor: the reset always happens, and the free only
+	/// happens with bit 0.
 	/// </summary>
-	internal static unsafe void* bvz(std.wstring* t, uint flags)
+	internal static unsafe void* wstring_deleting_dtor(std.wstring* t, uint flags)
 	{
 		if (8u <= *(uint*)((IntPtr)t + 20))
 		{
@@ -95,7 +96,7 @@ internal partial class Module1
 	/// <summary>
 	/// Builds a string from a zero-terminated wide string.
 	/// </summary>
-	internal static unsafe std.wstring* boe(std.wstring* t, char* _Ptr)
+	internal static unsafe std.wstring* wstring_ctor(std.wstring* t, char* _Ptr)
 	{
 		*(int*)((IntPtr)t + 20) = 7;
 		*(int*)((IntPtr)t + 16) = 0;
@@ -112,85 +113,85 @@ internal partial class Module1
 		// The length in characters is the byte distance halved. An empty input gives length 0 and
 		// an empty string.
 		uint num = (uint)(((byte*)ptr - (byte*)_Ptr) >> 1);
-		blw(t, _Ptr, num);
+		wstring_assign(t, _Ptr, num);
 		return t;
 	}
 
 	/// <summary>
 	/// A count of uint.MaxValue copies all of _Right from position 0.
 	/// </summary>
-	internal static unsafe std.wstring* blo(std.wstring* t, std.wstring* _Right)
+	internal static unsafe std.wstring* wstring_op_Assign(std.wstring* t, std.wstring* _Right)
 	{
-		return blw(t, _Right, 0u, uint.MaxValue);
+		return wstring_assign(t, _Right, 0u, uint.MaxValue);
 	}
 
 	/// <summary>
-	/// The holder takes over this pointer and frees it in bwd.
+	/// The holder takes over this pointer and frees it in OLMEmailMessagePtr_dtor.
 	/// </summary>
-	internal static unsafe Module1.OLMEmailMessagePtr* bwc(Module1.OLMEmailMessagePtr* t, OLMEmailMessage* ptr)
+	internal static unsafe Module1.OLMEmailMessagePtr* OLMEmailMessagePtr_ctor(Module1.OLMEmailMessagePtr* t, OLMEmailMessage* ptr)
 	{
 		*(int*)t = (int)ptr;
 		return t;
 	}
 
 	/// <summary>
-	/// A null pointer is skipped. Otherwise dfh runs before the memory is freed, and that order
-	/// must stay.
+	/// A null pointer is skipped. Otherwise OLMEmailMessage_dtor runs before the memory is freed, and
+	/// that order must stay.
 	/// </summary>
-	internal static unsafe void bwd(Module1.OLMEmailMessagePtr* t)
+	internal static unsafe void OLMEmailMessagePtr_dtor(Module1.OLMEmailMessagePtr* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
 		{
 			OLMEmailMessage* ptr = (OLMEmailMessage*)(void*)num;
-			dfh(ptr);
+			OLMEmailMessage_dtor(ptr);
 			delete((void*)ptr);
 		}
 	}
 
-	internal static unsafe Module1.OLMContactPtr* bwe(Module1.OLMContactPtr* t, OLMContact* ptr)
+	internal static unsafe Module1.OLMContactPtr* OLMContactPtr_ctor(Module1.OLMContactPtr* t, OLMContact* ptr)
 	{
 		*(int*)t = (int)ptr;
 		return t;
 	}
 
 	/// <summary>
-	/// Same as bwd, with auv as the destructor function.
+	/// Same as OLMEmailMessagePtr_dtor, with OLMContact_dtor as the destructor function.
 	/// </summary>
-	internal static unsafe void bwf(Module1.OLMContactPtr* t)
+	internal static unsafe void OLMContactPtr_dtor(Module1.OLMContactPtr* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
 		{
 			OLMContact* ptr = (OLMContact*)(void*)num;
-			auv(ptr);
+			OLMContact_dtor(ptr);
 			delete((void*)ptr);
 		}
 	}
 
-	internal static unsafe Module1.OLMAppointmentPtr* bwg(Module1.OLMAppointmentPtr* t, OLMAppointment* ptr)
+	internal static unsafe Module1.OLMAppointmentPtr* OLMAppointmentPtr_ctor(Module1.OLMAppointmentPtr* t, OLMAppointment* ptr)
 	{
 		*(int*)t = (int)ptr;
 		return t;
 	}
 
 	/// <summary>
-	/// Same as bwd, with dfg as the destructor function.
+	/// Same as OLMEmailMessagePtr_dtor, with OLMAppointment_dtor as the destructor function.
 	/// </summary>
-	internal static unsafe void bwh(Module1.OLMAppointmentPtr* t)
+	internal static unsafe void OLMAppointmentPtr_dtor(Module1.OLMAppointmentPtr* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
 		{
 			OLMAppointment* ptr = (OLMAppointment*)(void*)num;
-			dfg(ptr);
+			OLMAppointment_dtor(ptr);
 			delete((void*)ptr);
 		}
 	}
 
-	internal static unsafe void* bwi(OLMEmailMessage* t, uint flags)
+	internal static unsafe void* OLMEmailMessage_deleting_dtor(OLMEmailMessage* t, uint flags)
 	{
-		dfh(t);
+		OLMEmailMessage_dtor(t);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)t);
@@ -198,9 +199,9 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe void* bwj(OLMContact* t, uint flags)
+	internal static unsafe void* OLMContact_deleting_dtor(OLMContact* t, uint flags)
 	{
-		auv(t);
+		OLMContact_dtor(t);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)t);
@@ -208,9 +209,9 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe void* bwk(OLMAppointment* t, uint flags)
+	internal static unsafe void* OLMAppointment_deleting_dtor(OLMAppointment* t, uint flags)
 	{
-		dfg(t);
+		OLMAppointment_dtor(t);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)t);
@@ -218,13 +219,13 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe std.multimap_wstring_iterator* bwp(std.multimap_wstring* t, std.multimap_wstring_iterator* result)
+	internal static unsafe std.multimap_wstring_iterator* multimap_wstring_end(std.multimap_wstring* t, std.multimap_wstring_iterator* result)
 	{
 		*(int*)result = *(int*)((IntPtr)t + 4);
 		return result;
 	}
 
-	internal static unsafe std.map_wstring_iterator* bwu(std.map_wstring* t, std.map_wstring_iterator* result)
+	internal static unsafe std.map_wstring_iterator* map_wstring_end(std.map_wstring* t, std.map_wstring_iterator* result)
 	{
 		*(int*)result = *(int*)((IntPtr)t + 4);
 		return result;
@@ -233,15 +234,15 @@ internal partial class Module1
 	/// <summary>
 	/// Item count is (last - first) / 32. Example: 96 bytes in use give 3.
 	/// </summary>
-	internal static unsafe uint bwx(std.vector_PathElement* t)
+	internal static unsafe uint vector_PathElement_size(std.vector_PathElement* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 4) - *(int*)t) >> 5;
 	}
 
 	/// <summary>
-	/// No range check is made. _Pos must be below the count from bwx.
+	/// No range check is made. _Pos must be below the count from vector_PathElement_size.
 	/// </summary>
-	internal static unsafe _PathElement* bwy(std.vector_PathElement* t, uint _Pos)
+	internal static unsafe _PathElement* vector_PathElement_op_Subscript(std.vector_PathElement* t, uint _Pos)
 	{
 		return (_PathElement*)((int)(_Pos * 32u) + *(int*)t);
 	}
@@ -250,12 +251,13 @@ internal partial class Module1
 	/// Appends a copy of _Val to a list of 32-byte _PathElement items whose first, last and end
 	/// pointers sit at offsets 0, 4 and 8.
 	/// </summary>
-	internal static unsafe void bxa(std.vector_PathElement* t, _PathElement* _Val)
+	internal static unsafe void vector_PathElement_push_back(std.vector_PathElement* t, _PathElement* _Val)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 4));
 		bool flag;
-		// The value to append may live inside this list. Its index is taken before growing,
-		// because bye may move the storage, and the pointer is rebuilt from that index afterwards.
+		// The value to append may live inside this list. Its index is taken before growing, because
+		// vector_PathElement_Reserve may move the storage, and the pointer is rebuilt from that index
+		// afterwards.
 		if (!((uint)_Val >= num) && (uint)(*(int*)t) <= (uint)_Val)
 		{
 			flag = true;
@@ -270,7 +272,7 @@ internal partial class Module1
 			// Growth happens only when last has reached end, meaning no spare slot is left.
 			if (num == (uint)(*(int*)((IntPtr)t + 8)))
 			{
-				bye(t, 1u);
+				vector_PathElement_Reserve(t, 1u);
 			}
 			_PathElement* ptr = (_PathElement*)(num2 * 32 + *(int*)t);
 			_PathElement* ptr2 = (_PathElement*)(*(int*)((IntPtr)t + 4));
@@ -286,13 +288,13 @@ internal partial class Module1
 				}
 				else
 				{
-					dfz(ptr2, ptr);
+					_PathElement_ctor(ptr2, ptr);
 					flag2 = true;
 				}
 			}
 			finally
 			{
-				// Reached only when dfz threw.
+				// Reached only when _PathElement_ctor threw.
 				if (!flag2)
 				{
 					delete((void*)ptr3, (void*)ptr2);
@@ -303,7 +305,7 @@ internal partial class Module1
 		}
 		if (num == (uint)(*(int*)((IntPtr)t + 8)))
 		{
-			bye(t, 1u);
+			vector_PathElement_Reserve(t, 1u);
 		}
 		void* ptr4 = (void*)(*(int*)((IntPtr)t + 4));
 		_PathElement* ptr5 = (_PathElement*)ptr4;
@@ -316,7 +318,7 @@ internal partial class Module1
 			}
 			else
 			{
-				dfz((_PathElement*)ptr4, _Val);
+				_PathElement_ctor((_PathElement*)ptr4, _Val);
 				flag3 = true;
 			}
 		}
@@ -330,57 +332,57 @@ internal partial class Module1
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 32;
 	}
 
-	internal static unsafe std.map_pair* bxb(std.map_wstring_iterator* t)
+	internal static unsafe std.map_pair* map_wstring_iterator_op_MemberSelection(std.map_wstring_iterator* t)
 	{
 		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.map_wstring_iterator* bxc(std.map_wstring_iterator* t)
+	internal static unsafe std.map_wstring_iterator* map_wstring_iterator_op_Increment(std.map_wstring_iterator* t)
 	{
-		bzo((std.map_wstring_unchecked_const_iterator*)t);
+		map_wstring_unchecked_const_iterator_op_Increment((std.map_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxd(std.map_wstring_const_iterator* t, std.map_wstring_const_iterator* _Right)
+	internal static unsafe bool map_wstring_const_iterator_op_Inequality(std.map_wstring_const_iterator* t, std.map_wstring_const_iterator* _Right)
 	{
 		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
 	}
 
-	internal static unsafe std.map_pair* bxe(std.multimap_wstring_iterator* t)
+	internal static unsafe std.map_pair* multimap_wstring_iterator_op_MemberSelection(std.multimap_wstring_iterator* t)
 	{
 		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.multimap_wstring_iterator* bxf(std.multimap_wstring_iterator* t)
+	internal static unsafe std.multimap_wstring_iterator* multimap_wstring_iterator_op_Increment(std.multimap_wstring_iterator* t)
 	{
-		bzs((std.multimap_wstring_unchecked_const_iterator*)t);
+		multimap_wstring_unchecked_const_iterator_op_Increment((std.multimap_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxg(std.multimap_wstring_const_iterator* t, std.multimap_wstring_const_iterator* _Right)
+	internal static unsafe bool multimap_wstring_const_iterator_op_Inequality(std.multimap_wstring_const_iterator* t, std.multimap_wstring_const_iterator* _Right)
 	{
 		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
 	}
 
-	internal static unsafe std.vector_wstring_iterator* bxh(std.vector_wstring* t, std.vector_wstring_iterator* result)
+	internal static unsafe std.vector_wstring_iterator* vector_wstring_begin(std.vector_wstring* t, std.vector_wstring_iterator* result)
 	{
 		*(int*)result = *(int*)t;
 		return result;
 	}
 
-	internal static unsafe std.vector_wstring_iterator* bxi(std.vector_wstring* t, std.vector_wstring_iterator* result)
+	internal static unsafe std.vector_wstring_iterator* vector_wstring_end(std.vector_wstring* t, std.vector_wstring_iterator* result)
 	{
 		*(int*)result = *(int*)((IntPtr)t + 4);
 		return result;
 	}
 
 	/// <summary>
-	/// Appends a copy of a 28-byte string to a list laid out like the one in bxa, with the same
-	/// rule for a value that lives inside the list.
+	/// Appends a copy of a 28-byte string to a list laid out like the one in
+	/// vector_PathElement_push_back, with the same rule for a value that lives inside the list.
 	/// </summary>
-	internal static unsafe void bxj(std.vector_wstring* t, std.wstring* _Val)
+	internal static unsafe void vector_wstring_push_back(std.vector_wstring* t, std.wstring* _Val)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 4));
 		bool flag;
@@ -398,7 +400,7 @@ internal partial class Module1
 			nint num2 = ((nint)_Val - (nint)(void*)(*(int*)t)) / 28;
 			if (num == (uint)(*(int*)((IntPtr)t + 8)))
 			{
-				byr(t, 1u);
+				vector_wstring_Reserve(t, 1u);
 			}
 			std.wstring* ptr = (std.wstring*)(num2 * 28 + (nint)(*(int*)t));
 			std.wstring* ptr2 = *(std.wstring**)((IntPtr)t + 4);
@@ -415,9 +417,9 @@ internal partial class Module1
 					*(int*)((IntPtr)ptr2 + 20) = 7;
 					*(int*)((IntPtr)ptr2 + 16) = 0;
 					*(short*)ptr2 = 0;
-					// The slot is first set up as an empty inline string so blw can assign into
+					// The slot is first set up as an empty inline string so wstring_assign can assign into
 					// it. 0 and uint.MaxValue copy the whole source.
-					blw(ptr2, ptr, 0u, uint.MaxValue);
+					wstring_assign(ptr2, ptr, 0u, uint.MaxValue);
 					flag2 = true;
 				}
 			}
@@ -433,7 +435,7 @@ internal partial class Module1
 		}
 		if (num == (uint)(*(int*)((IntPtr)t + 8)))
 		{
-			byr(t, 1u);
+			vector_wstring_Reserve(t, 1u);
 		}
 		void* ptr4 = (void*)(*(int*)((IntPtr)t + 4));
 		std.wstring* ptr5 = (std.wstring*)ptr4;
@@ -449,7 +451,7 @@ internal partial class Module1
 				*(int*)((IntPtr)ptr4 + 20) = 7;
 				*(int*)((IntPtr)ptr4 + 16) = 0;
 				*(short*)ptr4 = 0;
-				blw((std.wstring*)ptr4, _Val, 0u, uint.MaxValue);
+				wstring_assign((std.wstring*)ptr4, _Val, 0u, uint.MaxValue);
 				flag3 = true;
 			}
 		}
@@ -463,7 +465,7 @@ internal partial class Module1
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 28;
 	}
 
-	internal static unsafe std.wstring* bxk(std.vector_wstring_const_iterator* t)
+	internal static unsafe std.wstring* vector_wstring_const_iterator_op_PointerDereference(std.vector_wstring_const_iterator* t)
 	{
 		return (std.wstring*)(*(int*)t);
 	}
@@ -471,19 +473,19 @@ internal partial class Module1
 	/// <summary>
 	/// Advances by one 28-byte string.
 	/// </summary>
-	internal static unsafe std.vector_wstring_const_iterator* bxl(std.vector_wstring_const_iterator* t)
+	internal static unsafe std.vector_wstring_const_iterator* vector_wstring_const_iterator_op_Increment(std.vector_wstring_const_iterator* t)
 	{
 		*(int*)t = *(int*)t + 28;
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxm(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* _Right)
+	internal static unsafe bool vector_wstring_const_iterator_op_Inequality(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* _Right)
 	{
 		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
 	}
 
-	internal static unsafe void bxn(std.map_pair* t)
+	internal static unsafe void map_pair_dtor(std.map_pair* t)
 	{
 		std.map_pair* ptr = (std.map_pair*)((IntPtr)t + 20);
 		if (8u <= *(uint*)ptr)
@@ -495,7 +497,7 @@ internal partial class Module1
 		*(short*)t = 0;
 	}
 
-	internal static unsafe void bxo(std.ie* t)
+	internal static unsafe void ie_dtor(std.ie* t)
 	{
 		std.ie* ptr = (std.ie*)((IntPtr)t + 20);
 		if (8u <= *(uint*)ptr)
@@ -507,27 +509,27 @@ internal partial class Module1
 		*(short*)t = 0;
 	}
 
-	internal static unsafe std.multimap_wstring_nod._Node** bxq(std.multimap_wstring* t)
+	internal static unsafe std.multimap_wstring_nod._Node** multimap_wstring_Lmost(std.multimap_wstring* t)
 	{
 		return (std.multimap_wstring_nod._Node**)(*(int*)((IntPtr)t + 4));
 	}
 
-	internal static unsafe void bxs(std.multimap_wstring_val* t)
+	internal static unsafe void multimap_wstring_val_dtor(std.multimap_wstring_val* t)
 	{
 		delete((void*)(*(int*)((IntPtr)t + 4)));
 	}
 
-	internal static unsafe std.allocator_map_pair* bxt(std.allocator_map_pair* t)
+	internal static unsafe std.allocator_map_pair* allocator_map_pair_ctor(std.allocator_map_pair* t)
 	{
 		return t;
 	}
 
 	/// <summary>
 	/// Less-than for strings: true when _Left orders before _Right under the three-way compare in
-	/// ccq.
+	/// wstring_compare.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxu(std.less_wstring* t, std.wstring* _Left, std.wstring* _Right)
+	internal static unsafe bool less_wstring_op_FunctionCall(std.less_wstring* t, std.wstring* _Left, std.wstring* _Right)
 	{
 		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
 		char* ptr;
@@ -541,37 +543,37 @@ internal partial class Module1
 		{
 			ptr = (char*)_Right;
 		}
-		return ccq(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), ptr, num) < 0;
+		return wstring_compare(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), ptr, num) < 0;
 	}
 
-	internal static unsafe std.map_wstring_iterator* bxw(std.map_wstring* t, std.map_wstring_iterator* result, std.wstring* _Keyval)
+	internal static unsafe std.map_wstring_iterator* map_wstring_lower_bound(std.map_wstring* t, std.map_wstring_iterator* result, std.wstring* _Keyval)
 	{
-		*(int*)result = (int)bzc(t, _Keyval);
+		*(int*)result = (int)map_wstring_Lbound(t, _Keyval);
 		return result;
 	}
 
-	internal static unsafe std.map_wstring_nod._Node** bxx(std.map_wstring* t)
+	internal static unsafe std.map_wstring_nod._Node** map_wstring_Lmost(std.map_wstring* t)
 	{
 		return (std.map_wstring_nod._Node**)(*(int*)((IntPtr)t + 4));
 	}
 
-	internal static unsafe void bxz(std.map_wstring_val* t)
+	internal static unsafe void map_wstring_val_dtor(std.map_wstring_val* t)
 	{
 		delete((void*)(*(int*)((IntPtr)t + 4)));
 	}
 
-	internal static unsafe std.wstring* bya(std.map_wstring_nod._Node* _Pnode)
+	internal static unsafe std.wstring* map_wstring_Key(std.map_wstring_nod._Node* _Pnode)
 	{
 		// The node's string value starts at offset 12, after the link pointers at 0, 4 and 8.
 		return (std.wstring*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe std.ev* bgz(std.ev* t)
+	internal static unsafe std.ev* ev_ctor(std.ev* t)
 	{
 		return t;
 	}
 
-	internal static unsafe std.vector_PathElement_iterator* byc(std.vector_PathElement* t, std.vector_PathElement_iterator* result)
+	internal static unsafe std.vector_PathElement_iterator* vector_PathElement_end(std.vector_PathElement* t, std.vector_PathElement_iterator* result)
 	{
 		*(int*)result = *(int*)((IntPtr)t + 4);
 		return result;
@@ -581,7 +583,7 @@ internal partial class Module1
 	/// True only when _Ptr lies in [first, last), that is, it points at a current item.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byd(std.vector_PathElement* t, _PathElement* _Ptr)
+	internal static unsafe bool vector_PathElement_Inside(std.vector_PathElement* t, _PathElement* _Ptr)
 	{
 		bool result;
 		if (!((uint)_Ptr >= (uint)(*(int*)((IntPtr)t + 4))) && (uint)(*(int*)t) <= (uint)_Ptr)
@@ -595,63 +597,63 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void byf(std.vector_PathElement* t, _PathElement* first, _PathElement* last)
+	internal static unsafe void vector_PathElement_Orphan_range(std.vector_PathElement* t, _PathElement* first, _PathElement* last)
 	{
 	}
 
-	internal static unsafe std.map_wstring_iterator* byg(std.map_wstring_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
+	internal static unsafe std.map_wstring_iterator* map_wstring_iterator_ctor(std.map_wstring_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.map_pair* byh(std.map_wstring_iterator* t)
+	internal static unsafe std.map_pair* map_wstring_iterator_op_PointerDereference(std.map_wstring_iterator* t)
 	{
 		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.map_wstring_const_iterator* byi(std.map_wstring_const_iterator* t)
+	internal static unsafe std.map_wstring_const_iterator* map_wstring_const_iterator_op_Increment(std.map_wstring_const_iterator* t)
 	{
-		bzo((std.map_wstring_unchecked_const_iterator*)t);
+		map_wstring_unchecked_const_iterator_op_Increment((std.map_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byj(std.map_wstring_const_iterator* t, std.map_wstring_const_iterator* _Right)
+	internal static unsafe bool map_wstring_const_iterator_op_Equality(std.map_wstring_const_iterator* t, std.map_wstring_const_iterator* _Right)
 	{
 		return *(int*)t == *(int*)_Right;
 	}
 
-	internal static unsafe std.map_wstring_nod._Node* byk(std.map_wstring_unchecked_const_iterator* t)
+	internal static unsafe std.map_wstring_nod._Node* map_wstring_unchecked_const_iterator_Mynode(std.map_wstring_unchecked_const_iterator* t)
 	{
 		return (std.map_wstring_nod._Node*)(*(int*)t);
 	}
 
-	internal static unsafe std.multimap_wstring_iterator* bym(std.multimap_wstring_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
+	internal static unsafe std.multimap_wstring_iterator* multimap_wstring_iterator_ctor(std.multimap_wstring_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.map_pair* byn(std.multimap_wstring_iterator* t)
+	internal static unsafe std.map_pair* multimap_wstring_iterator_op_PointerDereference(std.multimap_wstring_iterator* t)
 	{
 		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.multimap_wstring_const_iterator* byo(std.multimap_wstring_const_iterator* t)
+	internal static unsafe std.multimap_wstring_const_iterator* multimap_wstring_const_iterator_op_Increment(std.multimap_wstring_const_iterator* t)
 	{
-		bzs((std.multimap_wstring_unchecked_const_iterator*)t);
+		multimap_wstring_unchecked_const_iterator_op_Increment((std.multimap_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byp(std.multimap_wstring_const_iterator* t, std.multimap_wstring_const_iterator* _Right)
+	internal static unsafe bool multimap_wstring_const_iterator_op_Equality(std.multimap_wstring_const_iterator* t, std.multimap_wstring_const_iterator* _Right)
 	{
 		return *(int*)t == *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byq(std.vector_wstring* t, std.wstring* _Ptr)
+	internal static unsafe bool vector_wstring_Inside(std.vector_wstring* t, std.wstring* _Ptr)
 	{
 		bool result;
 		if (!((uint)_Ptr >= (uint)(*(int*)((IntPtr)t + 4))) && (uint)(*(int*)t) <= (uint)_Ptr)
@@ -665,54 +667,54 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void bys(std.vector_wstring* t, std.wstring* first, std.wstring* last)
+	internal static unsafe void vector_wstring_Orphan_range(std.vector_wstring* t, std.wstring* first, std.wstring* last)
 	{
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool byt(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* _Right)
+	internal static unsafe bool vector_wstring_const_iterator_op_Equality(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* _Right)
 	{
 		return *(int*)t == *(int*)_Right;
 	}
 
-	internal static unsafe std.vector_wstring_iterator* byu(std.vector_wstring_iterator* t, std.wstring* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_wstring_iterator* vector_wstring_iterator_ctor(std.vector_wstring_iterator* t, std.wstring* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)t = (int)_Parg;
 		return t;
 	}
 
-	internal static unsafe _PathElement* byv(std.vector_PathElement_iterator* t)
+	internal static unsafe _PathElement* vector_PathElement_iterator_op_PointerDereference(std.vector_PathElement_iterator* t)
 	{
 		return (_PathElement*)(*(int*)t);
 	}
 
-	internal static unsafe std.multimap_wstring_nod._Node** byz(std.multimap_wstring_nod._Node* _Pnode)
+	internal static unsafe std.multimap_wstring_nod._Node** multimap_wstring_Left(std.multimap_wstring_nod._Node* _Pnode)
 	{
 		return (std.multimap_wstring_nod._Node**)_Pnode;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_map_pair* bxt(std.allocator_map_pair* t, std.allocator_map_pair* right)
+	internal static unsafe std.allocator_map_pair* allocator_map_pair_ctor(std.allocator_map_pair* t, std.allocator_map_pair* right)
 	{
 		return t;
 	}
 
-	internal static unsafe void bza(std.allocator_multimap_wstring_node* t, std.multimap_wstring_nod._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void allocator_multimap_wstring_node_deallocate(std.allocator_multimap_wstring_node* t, std.multimap_wstring_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe std.map_wstring_nod._Node** bze(std.map_wstring_nod._Node* _Pnode)
+	internal static unsafe std.map_wstring_nod._Node** map_wstring_Left(std.map_wstring_nod._Node* _Pnode)
 	{
 		return (std.map_wstring_nod._Node**)_Pnode;
 	}
 
-	internal static unsafe std.map_pair* bzf(std.map_wstring_nod._Node* _Pnode)
+	internal static unsafe std.map_pair* map_wstring_Myval(std.map_wstring_nod._Node* _Pnode)
 	{
 		return (std.map_pair*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe void bzg(std.allocator_map_wstring_node* t, std.map_wstring_nod._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void allocator_map_wstring_node_deallocate(std.allocator_map_wstring_node* t, std.map_wstring_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -720,12 +722,12 @@ internal partial class Module1
 	/// <summary>
 	/// Capacity is (end - first) / 32.
 	/// </summary>
-	internal static unsafe uint bzi(std.vector_PathElement* t)
+	internal static unsafe uint vector_PathElement_capacity(std.vector_PathElement* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) >> 5;
 	}
 
-	internal static unsafe uint bzj(std.vector_PathElement* t)
+	internal static unsafe uint vector_PathElement_max_size(std.vector_PathElement* t)
 	{
 		return 134217727u;
 	}
@@ -733,7 +735,7 @@ internal partial class Module1
 	/// <summary>
 	/// Proposes a new capacity that is never below _Count.
 	/// </summary>
-	internal static unsafe uint bzk(std.vector_PathElement* t, uint _Count)
+	internal static unsafe uint vector_PathElement_Grow_to(std.vector_PathElement* t, uint _Count)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) >> 5;
 		uint num2 = num >> 1;
@@ -757,24 +759,24 @@ internal partial class Module1
 		return num4;
 	}
 
-	internal static unsafe std.map_wstring_const_iterator* bzm(std.map_wstring_const_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
+	internal static unsafe std.map_wstring_const_iterator* map_wstring_const_iterator_ctor(std.map_wstring_const_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.map_pair* bzn(std.map_wstring_const_iterator* t)
+	internal static unsafe std.map_pair* map_wstring_const_iterator_op_PointerDereference(std.map_wstring_const_iterator* t)
 	{
 		return (std.map_pair*)(*(int*)t + 12);
 	}
 
-	internal static unsafe std.multimap_wstring_const_iterator* bzq(std.multimap_wstring_const_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
+	internal static unsafe std.multimap_wstring_const_iterator* multimap_wstring_const_iterator_ctor(std.multimap_wstring_const_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.map_pair* bzr(std.multimap_wstring_const_iterator* t)
+	internal static unsafe std.map_pair* multimap_wstring_const_iterator_op_PointerDereference(std.multimap_wstring_const_iterator* t)
 	{
 		return (std.map_pair*)(*(int*)t + 12);
 	}
@@ -782,7 +784,7 @@ internal partial class Module1
 	/// <summary>
 	/// Capacity in 28-byte strings.
 	/// </summary>
-	internal static unsafe uint bzu(std.vector_wstring* t)
+	internal static unsafe uint vector_wstring_capacity(std.vector_wstring* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) / 28u;
 	}
@@ -790,17 +792,17 @@ internal partial class Module1
 	/// <summary>
 	/// Count of 28-byte strings.
 	/// </summary>
-	internal static unsafe uint bzv(std.vector_wstring* t)
+	internal static unsafe uint vector_wstring_size(std.vector_wstring* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 4) - *(int*)t) / 28u;
 	}
 
-	internal static unsafe uint bzw(std.vector_wstring* t)
+	internal static unsafe uint vector_wstring_max_size(std.vector_wstring* t)
 	{
 		return 153391689u;
 	}
 
-	internal static unsafe uint bzx(std.vector_wstring* t, uint _Count)
+	internal static unsafe uint vector_wstring_Grow_to(std.vector_wstring* t, uint _Count)
 	{
 		uint num = (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) / 28u;
 		uint num2 = num >> 1;
@@ -823,17 +825,17 @@ internal partial class Module1
 		return num4;
 	}
 
-	internal static unsafe std.vector_wstring_const_iterator* bzz(std.vector_wstring_const_iterator* t, std.wstring* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_wstring_const_iterator* vector_wstring_const_iterator_ctor(std.vector_wstring_const_iterator* t, std.wstring* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)t = (int)_Parg;
 		return t;
 	}
 
-	internal static unsafe void caa(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* right)
+	internal static unsafe void vector_wstring_const_iterator_Compat(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* right)
 	{
 	}
 
-	internal static unsafe std.vector_PathElement_iterator* cab(std.vector_PathElement_iterator* t, _PathElement* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_PathElement_iterator* vector_PathElement_iterator_ctor(std.vector_PathElement_iterator* t, _PathElement* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)t = (int)_Parg;
 		return t;
@@ -842,149 +844,150 @@ internal partial class Module1
 	/// <summary>
 	/// Steps back _Off items of 32 bytes. A negative _Off steps forward.
 	/// </summary>
-	internal static unsafe std.vector_PathElement_iterator* cac(std.vector_PathElement_iterator* t, int _Off)
+	internal static unsafe std.vector_PathElement_iterator* vector_PathElement_iterator_op_SubtractionAssignment(std.vector_PathElement_iterator* t, int _Off)
 	{
 		*(int*)t = *(int*)t + _Off * -32;
 		return t;
 	}
 
-	internal static unsafe _PathElement* cad(std.vector_PathElement_const_iterator* t)
+	internal static unsafe _PathElement* vector_PathElement_const_iterator_op_PointerDereference(std.vector_PathElement_const_iterator* t)
 	{
 		return (_PathElement*)(*(int*)t);
 	}
 
-	internal static unsafe sbyte* caf(std.multimap_wstring_nod._Node* _Pnode)
+	internal static unsafe sbyte* multimap_wstring_Color(std.multimap_wstring_nod._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 44;
 	}
 
 	/// <summary>
-	/// A nonzero byte here marks the sentinel node. The walks in cbf and cbm stop on it.
+	/// A nonzero byte here marks the sentinel node. The walks in multimap_wstring_Erase and
+	/// map_wstring_Erase stop on it.
 	/// </summary>
-	internal static unsafe sbyte* cag(std.multimap_wstring_nod._Node* _Pnode)
+	internal static unsafe sbyte* multimap_wstring_Isnil(std.multimap_wstring_nod._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 45;
 	}
 
-	internal static unsafe std.multimap_wstring_nod._Node** cah(std.multimap_wstring_nod._Node* _Pnode)
+	internal static unsafe std.multimap_wstring_nod._Node** multimap_wstring_Parent(std.multimap_wstring_nod._Node* _Pnode)
 	{
 		return (std.multimap_wstring_nod._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.multimap_wstring_nod._Node** cai(std.multimap_wstring_nod._Node* _Pnode)
+	internal static unsafe std.multimap_wstring_nod._Node** multimap_wstring_Right(std.multimap_wstring_nod._Node* _Pnode)
 	{
 		return (std.multimap_wstring_nod._Node**)((IntPtr)_Pnode + 8);
 	}
 
-	internal static unsafe std.map_pair* caj(std.multimap_wstring_nod._Node* _Pnode)
+	internal static unsafe std.map_pair* multimap_wstring_Myval(std.multimap_wstring_nod._Node* _Pnode)
 	{
 		return (std.map_pair*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe std.multimap_wstring_nod* cal(std.multimap_wstring_nod* t, std.less_wstring* _Parg, std.allocator_map_pair* _Al)
+	internal static unsafe std.multimap_wstring_nod* multimap_wstring_nod_ctor(std.multimap_wstring_nod* t, std.less_wstring* _Parg, std.allocator_map_pair* _Al)
 	{
 		std.less_wstring comp = *_Parg;
 		return t;
 	}
 
-	internal static unsafe std.multimap_wstring_nod._Node* cam(std.allocator_multimap_wstring_node* t, uint _Count)
+	internal static unsafe std.multimap_wstring_nod._Node* allocator_multimap_wstring_node_allocate(std.allocator_multimap_wstring_node* t, uint _Count)
 	{
-		return cck(_Count, null);
+		return _Allocate_multimap_wstring_node(_Count, null);
 	}
 
-	internal static unsafe std.map_wstring_nod._Node** cao(std.map_wstring* t)
+	internal static unsafe std.map_wstring_nod._Node** map_wstring_Root(std.map_wstring* t)
 	{
 		return (std.map_wstring_nod._Node**)(*(int*)((IntPtr)t + 4) + 4);
 	}
 
-	internal static unsafe sbyte* cap(std.map_wstring_nod._Node* _Pnode)
+	internal static unsafe sbyte* map_wstring_Color(std.map_wstring_nod._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 44;
 	}
 
-	internal static unsafe sbyte* caq(std.map_wstring_nod._Node* _Pnode)
+	internal static unsafe sbyte* map_wstring_Isnil(std.map_wstring_nod._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 45;
 	}
 
-	internal static unsafe std.map_wstring_nod._Node** car(std.map_wstring_nod._Node* _Pnode)
+	internal static unsafe std.map_wstring_nod._Node** map_wstring_Parent(std.map_wstring_nod._Node* _Pnode)
 	{
 		return (std.map_wstring_nod._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.map_wstring_nod._Node** cas(std.map_wstring_nod._Node* _Pnode)
+	internal static unsafe std.map_wstring_nod._Node** map_wstring_Right(std.map_wstring_nod._Node* _Pnode)
 	{
 		return (std.map_wstring_nod._Node**)((IntPtr)_Pnode + 8);
 	}
 
-	internal static unsafe std.map_wstring_nod* cau(std.map_wstring_nod* t, std.less_wstring* _Parg, std.allocator_map_pair* _Al)
+	internal static unsafe std.map_wstring_nod* map_wstring_nod_ctor(std.map_wstring_nod* t, std.less_wstring* _Parg, std.allocator_map_pair* _Al)
 	{
 		std.less_wstring comp = *_Parg;
 		return t;
 	}
 
-	internal static unsafe std.map_wstring_nod._Node* cav(std.allocator_map_wstring_node* t, uint _Count)
+	internal static unsafe std.map_wstring_nod._Node* allocator_map_wstring_node_allocate(std.allocator_map_wstring_node* t, uint _Count)
 	{
-		return ccm(_Count, null);
+		return _Allocate_map_wstring_node(_Count, null);
 	}
 
 	/// <summary>
-	/// Runs cgr on each item in [_First, _Last). An empty range does nothing, and no memory is
-	/// freed here.
+	/// Runs _PathElement_dtor on each item in [_First, _Last). An empty range does nothing, and no
+	/// memory is freed here.
 	/// </summary>
-	internal static unsafe void caw(std.vector_PathElement* t, _PathElement* _First, _PathElement* _Last)
+	internal static unsafe void vector_PathElement_Destroy(std.vector_PathElement* t, _PathElement* _First, _PathElement* _Last)
 	{
 		if (_First != _Last)
 		{
 			_PathElement* ptr = _First;
 			do
 			{
-				cgr(ptr);
+				_PathElement_dtor(ptr);
 				ptr++;
 			}
 			while (ptr != _Last);
 		}
 	}
 
-	internal static unsafe void cax(std.allocator_PathElement* t, _PathElement* _Ptr, uint __unnamed001)
+	internal static unsafe void allocator_PathElement_deallocate(std.allocator_PathElement* t, _PathElement* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe _PathElement* cay(std.allocator_PathElement* t, uint _Count)
+	internal static unsafe _PathElement* allocator_PathElement_allocate(std.allocator_PathElement* t, uint _Count)
 	{
-		return cco(_Count, null);
+		return _Allocate_PathElement(_Count, null);
 	}
 
-	internal static unsafe uint caz(std.allocator_PathElement* t)
+	internal static unsafe uint allocator_PathElement_max_size(std.allocator_PathElement* t)
 	{
 		return 134217727u;
 	}
 
-	internal static unsafe std.map_wstring_unchecked_const_iterator* cba(std.map_wstring_unchecked_const_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
+	internal static unsafe std.map_wstring_unchecked_const_iterator* map_wstring_unchecked_const_iterator_ctor(std.map_wstring_unchecked_const_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.multimap_wstring_unchecked_const_iterator* cbb(std.multimap_wstring_unchecked_const_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
+	internal static unsafe std.multimap_wstring_unchecked_const_iterator* multimap_wstring_unchecked_const_iterator_ctor(std.multimap_wstring_unchecked_const_iterator* t, std.multimap_wstring_nod._Node* _Pnode, std.multimap_wstring_val* _Plist)
 	{
 		*(int*)t = (int)_Pnode;
 		return t;
 	}
 
-	internal static unsafe std.wstring* cbc(std.allocator_wstring* t, uint _Count)
+	internal static unsafe std.wstring* allocator_wstring_allocate(std.allocator_wstring* t, uint _Count)
 	{
-		return ccp(_Count, null);
+		return _Allocate_wstring(_Count, null);
 	}
 
-	internal static unsafe std.vector_PathElement_iterator* cbd(std.vector_PathElement_iterator* t, int _Off)
+	internal static unsafe std.vector_PathElement_iterator* vector_PathElement_iterator_op_AdditionAssignment(std.vector_PathElement_iterator* t, int _Off)
 	{
 		*(int*)t = *(int*)t + _Off * 32;
 		return t;
 	}
 
-	internal static unsafe std.vector_PathElement_const_iterator* cbe(std.vector_PathElement_const_iterator* t, _PathElement* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_PathElement_const_iterator* vector_PathElement_const_iterator_ctor(std.vector_PathElement_const_iterator* t, _PathElement* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)t = (int)_Parg;
 		return t;
@@ -995,14 +998,14 @@ internal partial class Module1
 	/// offset 8, so call depth stays within the tree height. A nonzero byte at offset 45 marks the
 	/// sentinel where the walk stops, so a sentinel root frees nothing.
 	/// </summary>
-	internal static unsafe void cbf(std.multimap_wstring* t, std.multimap_wstring_nod._Node* _Rootnode)
+	internal static unsafe void multimap_wstring_Erase(std.multimap_wstring* t, std.multimap_wstring_nod._Node* _Rootnode)
 	{
 		std.multimap_wstring_nod._Node* ptr = _Rootnode;
 		if (*(sbyte*)((IntPtr)_Rootnode + 45) == 0)
 		{
 			do
 			{
-				cbf(t, (std.multimap_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8)));
+				multimap_wstring_Erase(t, (std.multimap_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8)));
 				// The next node is read before this node is deleted.
 				ptr = (std.multimap_wstring_nod._Node*)(*(int*)ptr);
 				// The node's string value at offset 12 is reset before the node's memory goes.
@@ -1022,32 +1025,32 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.multimap_wstring_nod._Node** cbh(std.multimap_wstring* t)
+	internal static unsafe std.multimap_wstring_nod._Node** multimap_wstring_Rmost(std.multimap_wstring* t)
 	{
 		return (std.multimap_wstring_nod._Node**)(*(int*)((IntPtr)t + 4) + 8);
 	}
 
-	internal static unsafe std.multimap_wstring_nod._Node** cbi(std.multimap_wstring* t)
+	internal static unsafe std.multimap_wstring_nod._Node** multimap_wstring_Root(std.multimap_wstring* t)
 	{
 		return (std.multimap_wstring_nod._Node**)(*(int*)((IntPtr)t + 4) + 4);
 	}
 
-	internal static unsafe std.multimap_wstring_traits* cbl(std.multimap_wstring_traits* t, std.less_wstring _Parg)
+	internal static unsafe std.multimap_wstring_traits* multimap_wstring_traits_ctor(std.multimap_wstring_traits* t, std.less_wstring _Parg)
 	{
 		return t;
 	}
 
 	/// <summary>
-	/// Same subtree free as cbf, for the other node type.
+	/// Same subtree free as multimap_wstring_Erase, for the other node type.
 	/// </summary>
-	internal static unsafe void cbm(std.map_wstring* t, std.map_wstring_nod._Node* _Rootnode)
+	internal static unsafe void map_wstring_Erase(std.map_wstring* t, std.map_wstring_nod._Node* _Rootnode)
 	{
 		std.map_wstring_nod._Node* ptr = _Rootnode;
 		if (*(sbyte*)((IntPtr)_Rootnode + 45) == 0)
 		{
 			do
 			{
-				cbm(t, (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8)));
+				map_wstring_Erase(t, (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8)));
 				ptr = (std.map_wstring_nod._Node*)(*(int*)ptr);
 				std.map_pair* ptr2 = (std.map_pair*)((IntPtr)_Rootnode + 12);
 				std.map_pair* ptr3 = (std.map_pair*)((IntPtr)ptr2 + 20);
@@ -1065,46 +1068,47 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.map_wstring_nod._Node** cbo(std.map_wstring* t)
+	internal static unsafe std.map_wstring_nod._Node** map_wstring_Rmost(std.map_wstring* t)
 	{
 		return (std.map_wstring_nod._Node**)(*(int*)((IntPtr)t + 4) + 8);
 	}
 
-	internal static unsafe std.map_wstring_traits* cbr(std.map_wstring_traits* t, std.less_wstring _Parg)
+	internal static unsafe std.map_wstring_traits* map_wstring_traits_ctor(std.map_wstring_traits* t, std.less_wstring _Parg)
 	{
 		return t;
 	}
 
-	internal static unsafe std.multimap_wstring_nod._Node* cbs(std.multimap_wstring_unchecked_const_iterator* t)
+	internal static unsafe std.multimap_wstring_nod._Node* multimap_wstring_unchecked_const_iterator_Mynode(std.multimap_wstring_unchecked_const_iterator* t)
 	{
 		return (std.multimap_wstring_nod._Node*)(*(int*)t);
 	}
 
-	internal static unsafe std.vector_PathElement_const_iterator* cbt(std.vector_PathElement_const_iterator* t, int _Off)
+	internal static unsafe std.vector_PathElement_const_iterator* vector_PathElement_const_iterator_op_AdditionAssignment(std.vector_PathElement_const_iterator* t, int _Off)
 	{
 		*(int*)t = *(int*)t + _Off * 32;
 		return t;
 	}
 
 	/// <summary>
-	/// cdh builds the node from _Val, then ccs links it in at _Where and fills result.
+	/// map_wstring_val_Buynode builds the node from _Val, then map_wstring_Insert_node links it in at
+	/// _Where and fills result.
 	/// </summary>
-	internal static unsafe std.map_wstring_iterator* cbw(std.map_wstring* t, std.map_wstring_iterator* result, std.map_wstring_const_iterator _Where, std.map_pair* _Val)
+	internal static unsafe std.map_wstring_iterator* map_wstring_insert(std.map_wstring* t, std.map_wstring_iterator* result, std.map_wstring_const_iterator _Where, std.map_pair* _Val)
 	{
-		ccs(t, result, _Where, cdh((std.map_wstring_val*)t, _Val));
+		map_wstring_Insert_node(t, result, _Where, map_wstring_val_Buynode((std.map_wstring_val*)t, _Val));
 		return result;
 	}
 
-	internal static unsafe _PathElement* cbx(_PathElement* _Val)
+	internal static unsafe _PathElement* forward_PathElement(_PathElement* _Val)
 	{
 		return _Val;
 	}
 
 	/// <summary>
-	/// Copies into _Pdest with dfz. A null destination is skipped, and the delete runs only if dfz
-	/// throws.
+	/// Copies into _Pdest with _PathElement_ctor. A null destination is skipped, and the delete runs
+	/// only if _PathElement_ctor throws.
 	/// </summary>
-	internal static unsafe void cby(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
+	internal static unsafe void _Cons_val_PathElement_rvalue(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
 	{
 		_PathElement* ptr = _Pdest;
 		bool flag = false;
@@ -1116,7 +1120,7 @@ internal partial class Module1
 			}
 			else
 			{
-				dfz(_Pdest, _Src);
+				_PathElement_ctor(_Pdest, _Src);
 				flag = true;
 			}
 		}
@@ -1129,7 +1133,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void cbz(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
+	internal static unsafe void _Cons_val_PathElement(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
 	{
 		void* ptr = (void*)_Pdest;
 		_PathElement* ptr2 = _Pdest;
@@ -1142,7 +1146,7 @@ internal partial class Module1
 			}
 			else
 			{
-				dfz(_Pdest, _Src);
+				_PathElement_ctor(_Pdest, _Src);
 				flag = true;
 			}
 		}
@@ -1155,16 +1159,16 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.wstring* cca(std.wstring* _Val)
+	internal static unsafe std.wstring* forward_wstring(std.wstring* _Val)
 	{
 		return _Val;
 	}
 
 	/// <summary>
 	/// Copy-constructs a string into _Pdest. A null slot is left alone, and the delete runs only if
-	/// blw throws.
+	/// wstring_assign throws.
 	/// </summary>
-	internal static unsafe void ccb(std.allocator_wstring* _Alval, std.wstring* _Pdest, std.wstring* _Src)
+	internal static unsafe void _Cons_val_wstring(std.allocator_wstring* _Alval, std.wstring* _Pdest, std.wstring* _Src)
 	{
 		std.wstring* ptr = _Pdest;
 		bool flag = false;
@@ -1179,7 +1183,7 @@ internal partial class Module1
 				*(int*)((IntPtr)_Pdest + 20) = 7;
 				*(int*)((IntPtr)_Pdest + 16) = 0;
 				*(short*)_Pdest = 0;
-				blw(_Pdest, _Src, 0u, uint.MaxValue);
+				wstring_assign(_Pdest, _Src, 0u, uint.MaxValue);
 				flag = true;
 			}
 		}
@@ -1193,7 +1197,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ccc(std.wstring* _Left, std.wstring* _Right)
+	internal static unsafe bool op_LessThan_wstring(std.wstring* _Left, std.wstring* _Right)
 	{
 		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
 		char* ptr;
@@ -1205,37 +1209,37 @@ internal partial class Module1
 		{
 			ptr = (char*)_Right;
 		}
-		return ccq(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), ptr, num) < 0;
+		return wstring_compare(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), ptr, num) < 0;
 	}
 
-	internal static unsafe std.wstring* ccd(std.map_pair* _Val)
+	internal static unsafe std.wstring* _Kfn_map_pair(std.map_pair* _Val)
 	{
 		return (std.wstring*)_Val;
 	}
 
-	internal static unsafe OLMArchiveEntry** cce(OLMArchiveEntry** _Arg)
+	internal static unsafe OLMArchiveEntry** forward_OLMArchiveEntry_ptr(OLMArchiveEntry** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe _PathElement* ccf(std.vector_PathElement* t, _PathElement* _First, _PathElement* _Last, _PathElement* _Ptr)
+	internal static unsafe _PathElement* vector_PathElement_Umove(std.vector_PathElement* t, _PathElement* _First, _PathElement* _Last, _PathElement* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return cek(_First, _Last, _Ptr, (std.allocator_PathElement*)((IntPtr)t + 12), null, tag);
+		return _Uninit_move_PathElement(_First, _Last, _Ptr, (std.allocator_PathElement*)((IntPtr)t + 12), null, tag);
 	}
 
-	internal static unsafe std.wstring* ccg(std.vector_wstring* t, std.wstring* _First, std.wstring* _Last, std.wstring* _Ptr)
+	internal static unsafe std.wstring* vector_wstring_Umove(std.vector_wstring* t, std.wstring* _First, std.wstring* _Last, std.wstring* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return cem(_First, _Last, _Ptr, (std.allocator_wstring*)((IntPtr)t + 12), null, tag);
+		return _Uninit_move_wstring(_First, _Last, _Ptr, (std.allocator_wstring*)((IntPtr)t + 12), null, tag);
 	}
 
-	internal static unsafe std.map_pair* cch(std.map_pair* _Val)
+	internal static unsafe std.map_pair* forward_map_pair(std.map_pair* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void cci(std.allocator_map_pair* _Alval, std.map_pair* _Pdest)
+	internal static unsafe void _Dest_val_map_pair(std.allocator_map_pair* _Alval, std.map_pair* _Pdest)
 	{
 		std.map_pair* ptr = (std.map_pair*)((IntPtr)_Pdest + 20);
 		if (8u <= *(uint*)ptr)
@@ -1247,24 +1251,24 @@ internal partial class Module1
 		*(short*)_Pdest = 0;
 	}
 
-	internal static unsafe std.allocator_multimap_wstring_node* ccj(std.allocator_multimap_wstring_node* t, std.allocator_map_pair* allocator)
+	internal static unsafe std.allocator_multimap_wstring_node* allocator_multimap_wstring_node_ctor(std.allocator_multimap_wstring_node* t, std.allocator_map_pair* allocator)
 	{
 		return t;
 	}
 
-	internal static unsafe std.allocator_map_wstring_node* ccl(std.allocator_map_wstring_node* t, std.allocator_map_pair* allocator)
+	internal static unsafe std.allocator_map_wstring_node* allocator_map_wstring_node_ctor(std.allocator_map_wstring_node* t, std.allocator_map_pair* allocator)
 	{
 		return t;
 	}
 
-	internal static unsafe void ccn(_PathElement* _First, _PathElement* _Last, std.allocator_PathElement* _Al)
+	internal static unsafe void _Destroy_range_PathElement(_PathElement* _First, _PathElement* _Last, std.allocator_PathElement* _Al)
 	{
 		if (_First != _Last)
 		{
 			_PathElement* ptr = _First;
 			do
 			{
-				cgr(ptr);
+				_PathElement_dtor(ptr);
 				ptr++;
 			}
 			while (ptr != _Last);
@@ -1274,7 +1278,7 @@ internal partial class Module1
 	/// <summary>
 	/// Three-way compare of two whole strings. The sign of the result gives the order.
 	/// </summary>
-	internal static unsafe int ccq(std.wstring* t, std.wstring* _Right)
+	internal static unsafe int wstring_compare(std.wstring* t, std.wstring* _Right)
 	{
 		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
 		char* ptr;
@@ -1286,10 +1290,10 @@ internal partial class Module1
 		{
 			ptr = (char*)_Right;
 		}
-		return ccq(t, 0u, (uint)(*(int*)((IntPtr)t + 16)), ptr, num);
+		return wstring_compare(t, 0u, (uint)(*(int*)((IntPtr)t + 16)), ptr, num);
 	}
 
-	internal static unsafe void ccr(std.allocator_map_pair* t, std.map_pair* _Ptr)
+	internal static unsafe void allocator_map_pair_destroy(std.allocator_map_pair* t, std.map_pair* _Ptr)
 	{
 		std.map_pair* ptr = (std.map_pair*)((IntPtr)_Ptr + 20);
 		if (8u <= *(uint*)ptr)
@@ -1301,7 +1305,7 @@ internal partial class Module1
 		*(short*)_Ptr = 0;
 	}
 
-	internal static unsafe void cct(std.allocator_PathElement* t, _PathElement* _Ptr, _PathElement* _Val)
+	internal static unsafe void allocator_PathElement_construct(std.allocator_PathElement* t, _PathElement* _Ptr, _PathElement* _Val)
 	{
 		void* ptr = (void*)_Ptr;
 		_PathElement* ptr2 = _Ptr;
@@ -1314,7 +1318,7 @@ internal partial class Module1
 			}
 			else
 			{
-				dfz(_Ptr, _Val);
+				_PathElement_ctor(_Ptr, _Val);
 				flag = true;
 			}
 		}
@@ -1330,41 +1334,41 @@ internal partial class Module1
 	/// <summary>
 	/// The tree's element count is kept at offset 8.
 	/// </summary>
-	internal static unsafe uint ccu(std.map_wstring* t)
+	internal static unsafe uint map_wstring_size(std.map_wstring* t)
 	{
 		return (uint)(*(int*)((IntPtr)t + 8));
 	}
 
-	internal static unsafe std.map_wstring_const_iterator* bzm(std.map_wstring_const_iterator* t)
+	internal static unsafe std.map_wstring_const_iterator* map_wstring_const_iterator_ctor(std.map_wstring_const_iterator* t)
 	{
 		*(int*)t = 0;
 		return t;
 	}
 
-	internal static unsafe std.map_wstring_const_iterator* ccw(std.map_wstring_const_iterator* t)
+	internal static unsafe std.map_wstring_const_iterator* map_wstring_const_iterator_op_Decrement(std.map_wstring_const_iterator* t)
 	{
-		ccz((std.map_wstring_unchecked_const_iterator*)t);
+		map_wstring_unchecked_const_iterator_op_Decrement((std.map_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
-	internal static unsafe uint ccx(std.map_wstring* t)
+	internal static unsafe uint map_wstring_max_size(std.map_wstring* t)
 	{
 		return 134217727u;
 	}
 
-	internal static unsafe std.map_wstring_iterator* ccy(std.map_wstring_iterator* t)
+	internal static unsafe std.map_wstring_iterator* map_wstring_iterator_op_Decrement(std.map_wstring_iterator* t)
 	{
-		ccz((std.map_wstring_unchecked_const_iterator*)t);
+		map_wstring_unchecked_const_iterator_op_Decrement((std.map_wstring_unchecked_const_iterator*)t);
 		return t;
 	}
 
-	internal static unsafe std.map_wstring_unchecked_const_iterator* cba(std.map_wstring_unchecked_const_iterator* t)
+	internal static unsafe std.map_wstring_unchecked_const_iterator* map_wstring_unchecked_const_iterator_ctor(std.map_wstring_unchecked_const_iterator* t)
 	{
 		*(int*)t = 0;
 		return t;
 	}
 
-	internal static unsafe uint cdb(std.allocator_map_pair* t)
+	internal static unsafe uint allocator_map_pair_max_size(std.allocator_map_pair* t)
 	{
 		return 134217727u;
 	}
