@@ -38,7 +38,7 @@ internal partial class Module1
 		if (num < _Count)
 		{
 			ptr = (char*)NativeHeap.New((_Count + 1u) * 2u);
-			memmove((void*)ptr, (void*)_Ptr, _Count * 2u);
+			memmove(ptr, _Ptr, _Count * 2u);
 			if (8u <= num)
 			{
 				delete((void*)(*(int*)t));
@@ -49,7 +49,7 @@ internal partial class Module1
 		else
 		{
 			ptr = (8u <= num) ? (char*)(*(int*)t) : (char*)t;
-			memmove((void*)ptr, (void*)_Ptr, _Count * 2u);
+			memmove(ptr, _Ptr, _Count * 2u);
 		}
 		*(int*)((IntPtr)t + 16) = (int)_Count;
 		ptr[_Count] = '\0';
@@ -110,7 +110,7 @@ internal partial class Module1
 			_PathElement* ptr3 = (_PathElement*)(*(int*)((IntPtr)t + 4));
 			vector_PathElement_Umove(t, ptr2, ptr3, ptr);
 			vector_PathElement_Destroy(t, ptr2, ptr3);
-			delete((void*)ptr2);
+			delete(ptr2);
 			*(int*)t = (int)ptr;
 			*(int*)((IntPtr)t + 4) = (int)(ptr + num);
 			*(int*)((IntPtr)t + 8) = (int)(ptr + num2);
@@ -135,7 +135,7 @@ internal partial class Module1
 			{
 				_Destroy_wstring(ptr4);
 			}
-			delete((void*)ptr2);
+			delete(ptr2);
 			*(int*)t = (int)ptr;
 			*(int*)((IntPtr)t + 4) = (int)(ptr + num);
 			*(int*)((IntPtr)t + 8) = (int)(ptr + num2);

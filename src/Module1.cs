@@ -34,7 +34,7 @@ internal partial class Module1
 		// rounded down to whole 4-byte entries. Example: 3 entries give 12 bytes, and the return
 		// is _Dest plus 12 bytes.
 		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
-		return (FLATENTRY**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+		return (FLATENTRY**)((byte*)memmove(_Dest, _First, num) + (int)num);
 	}
 
 	internal static unsafe void allocator_wstring_destroy(std.allocator_wstring* t, std.wstring* _Ptr)
@@ -68,7 +68,7 @@ internal partial class Module1
 		OLMRecipient_dtor(t);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)t);
+			delete(t);
 		}
 		return t;
 	}
@@ -88,7 +88,7 @@ internal partial class Module1
 		*(short*)t = 0;
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)t);
+			delete(t);
 		}
 		return t;
 	}
@@ -143,9 +143,9 @@ internal partial class Module1
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
 		{
-			OLMEmailMessage* ptr = (OLMEmailMessage*)(void*)num;
+			OLMEmailMessage* ptr = (OLMEmailMessage*)num;
 			OLMEmailMessage_dtor(ptr);
-			delete((void*)ptr);
+			delete(ptr);
 		}
 	}
 
@@ -163,9 +163,9 @@ internal partial class Module1
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
 		{
-			OLMContact* ptr = (OLMContact*)(void*)num;
+			OLMContact* ptr = (OLMContact*)num;
 			OLMContact_dtor(ptr);
-			delete((void*)ptr);
+			delete(ptr);
 		}
 	}
 
@@ -183,9 +183,9 @@ internal partial class Module1
 		uint num = (uint)(*(int*)t);
 		if (num != 0u)
 		{
-			OLMAppointment* ptr = (OLMAppointment*)(void*)num;
+			OLMAppointment* ptr = (OLMAppointment*)num;
 			OLMAppointment_dtor(ptr);
-			delete((void*)ptr);
+			delete(ptr);
 		}
 	}
 
@@ -194,7 +194,7 @@ internal partial class Module1
 		OLMEmailMessage_dtor(t);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)t);
+			delete(t);
 		}
 		return t;
 	}
@@ -204,7 +204,7 @@ internal partial class Module1
 		OLMContact_dtor(t);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)t);
+			delete(t);
 		}
 		return t;
 	}
@@ -214,7 +214,7 @@ internal partial class Module1
 		OLMAppointment_dtor(t);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)t);
+			delete(t);
 		}
 		return t;
 	}
@@ -297,7 +297,7 @@ internal partial class Module1
 				// Reached only when _PathElement_ctor threw.
 				if (!flag2)
 				{
-					delete((void*)ptr3, (void*)ptr2);
+					delete(ptr3, ptr2);
 				}
 			}
 			*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 32;
@@ -326,7 +326,7 @@ internal partial class Module1
 		{
 			if (!flag3)
 			{
-				delete((void*)ptr5, ptr4);
+				delete(ptr5, ptr4);
 			}
 		}
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 32;
@@ -346,7 +346,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool map_wstring_const_iterator_op_Inequality(std.map_wstring_const_iterator* t, std.map_wstring_const_iterator* _Right)
 	{
-		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
+		return *(int*)t != *(int*)_Right;
 	}
 
 	internal static unsafe std.map_pair* multimap_wstring_iterator_op_MemberSelection(std.multimap_wstring_iterator* t)
@@ -363,7 +363,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool multimap_wstring_const_iterator_op_Inequality(std.multimap_wstring_const_iterator* t, std.multimap_wstring_const_iterator* _Right)
 	{
-		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
+		return *(int*)t != *(int*)_Right;
 	}
 
 	internal static unsafe std.vector_wstring_iterator* vector_wstring_begin(std.vector_wstring* t, std.vector_wstring_iterator* result)
@@ -427,7 +427,7 @@ internal partial class Module1
 			{
 				if (!flag2)
 				{
-					delete((void*)ptr3, (void*)ptr2);
+					delete(ptr3, ptr2);
 				}
 			}
 			*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 28;
@@ -459,7 +459,7 @@ internal partial class Module1
 		{
 			if (!flag3)
 			{
-				delete((void*)ptr5, ptr4);
+				delete(ptr5, ptr4);
 			}
 		}
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 28;
@@ -482,7 +482,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool vector_wstring_const_iterator_op_Inequality(std.vector_wstring_const_iterator* t, std.vector_wstring_const_iterator* _Right)
 	{
-		return (*(int*)t != *(int*)_Right ? 1 : 0) != 0;
+		return *(int*)t != *(int*)_Right;
 	}
 
 	internal static unsafe void map_pair_dtor(std.map_pair* t)
@@ -701,7 +701,7 @@ internal partial class Module1
 
 	internal static unsafe void allocator_multimap_wstring_node_deallocate(std.allocator_multimap_wstring_node* t, std.multimap_wstring_nod._Node* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe std.map_wstring_nod._Node** map_wstring_Left(std.map_wstring_nod._Node* _Pnode)
@@ -716,7 +716,7 @@ internal partial class Module1
 
 	internal static unsafe void allocator_map_wstring_node_deallocate(std.allocator_map_wstring_node* t, std.map_wstring_nod._Node* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	/// <summary>
@@ -951,7 +951,7 @@ internal partial class Module1
 
 	internal static unsafe void allocator_PathElement_deallocate(std.allocator_PathElement* t, _PathElement* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe _PathElement* allocator_PathElement_allocate(std.allocator_PathElement* t, uint _Count)
@@ -1018,7 +1018,7 @@ internal partial class Module1
 				*(int*)ptr3 = 7;
 				*(int*)((IntPtr)ptr2 + 16) = 0;
 				*(short*)ptr2 = 0;
-				delete((void*)_Rootnode);
+				delete(_Rootnode);
 				_Rootnode = ptr;
 			}
 			while (*(sbyte*)((IntPtr)ptr + 45) == 0);
@@ -1061,7 +1061,7 @@ internal partial class Module1
 				*(int*)ptr3 = 7;
 				*(int*)((IntPtr)ptr2 + 16) = 0;
 				*(short*)ptr2 = 0;
-				delete((void*)_Rootnode);
+				delete(_Rootnode);
 				_Rootnode = ptr;
 			}
 			while (*(sbyte*)((IntPtr)ptr + 45) == 0);
@@ -1128,14 +1128,14 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				delete((void*)ptr, (void*)_Pdest);
+				delete(ptr, _Pdest);
 			}
 		}
 	}
 
 	internal static unsafe void _Cons_val_PathElement(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
 	{
-		void* ptr = (void*)_Pdest;
+		void* ptr = _Pdest;
 		_PathElement* ptr2 = _Pdest;
 		bool flag = false;
 		try
@@ -1154,7 +1154,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				delete((void*)ptr2, ptr);
+				delete(ptr2, ptr);
 			}
 		}
 	}
@@ -1191,7 +1191,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				delete((void*)ptr, (void*)_Pdest);
+				delete(ptr, _Pdest);
 			}
 		}
 	}
@@ -1307,7 +1307,7 @@ internal partial class Module1
 
 	internal static unsafe void allocator_PathElement_construct(std.allocator_PathElement* t, _PathElement* _Ptr, _PathElement* _Val)
 	{
-		void* ptr = (void*)_Ptr;
+		void* ptr = _Ptr;
 		_PathElement* ptr2 = _Ptr;
 		bool flag = false;
 		try
@@ -1326,7 +1326,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				delete((void*)ptr2, ptr);
+				delete(ptr2, ptr);
 			}
 		}
 	}

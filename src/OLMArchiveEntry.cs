@@ -50,11 +50,11 @@ internal unsafe struct OLMArchiveEntry
 		{
 			OLMArchiveEntry* next = child->_nextSibling;
 			child->release();
-			NativeHeap.Delete((void*)child);
+			NativeHeap.Delete(child);
 			child = next;
 		}
 		_firstChild = null;
-		NativeHeap.Delete((void*)_name);
+		NativeHeap.Delete(_name);
 		_name = null;
 	}
 }

@@ -52,7 +52,7 @@ internal unsafe struct OLMFileProxy
 	/// </summary>
 	internal void release()
 	{
-		NativeHeap.Delete((void*)_olmArchivePath);
+		NativeHeap.Delete(_olmArchivePath);
 		_olmArchivePath = null;
 	}
 
