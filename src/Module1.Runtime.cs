@@ -33,26 +33,26 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.wstring* wstring_assign(std.wstring* t, char* _Ptr, uint _Count)
 	{
-		uint num = *(uint*)((IntPtr)t + 20);
-		char* ptr;
-		if (num < _Count)
+		uint capacity = *(uint*)((IntPtr)t + 20);
+		char* chars;
+		if (capacity < _Count)
 		{
-			ptr = (char*)NativeHeap.New((_Count + 1u) * 2u);
-			memmove(ptr, _Ptr, _Count * 2u);
-			if (8u <= num)
+			chars = (char*)NativeHeap.New((_Count + 1u) * 2u);
+			memmove(chars, _Ptr, _Count * 2u);
+			if (8u <= capacity)
 			{
 				delete((void*)(*(int*)t));
 			}
-			*(int*)t = (int)ptr;
+			*(int*)t = (int)chars;
 			*(int*)((IntPtr)t + 20) = (int)_Count;
 		}
 		else
 		{
-			ptr = (8u <= num) ? (char*)(*(int*)t) : (char*)t;
-			memmove(ptr, _Ptr, _Count * 2u);
+			chars = (8u <= capacity) ? (char*)(*(int*)t) : (char*)t;
+			memmove(chars, _Ptr, _Count * 2u);
 		}
 		*(int*)((IntPtr)t + 16) = (int)_Count;
-		ptr[_Count] = '\0';
+		chars[_Count] = '\0';
 		return t;
 	}
 
@@ -62,13 +62,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.wstring* wstring_assign(std.wstring* t, std.wstring* _Right, uint _Roff, uint _Count)
 	{
-		uint num = (uint)(*(int*)((IntPtr)_Right + 16)) - _Roff;
-		if (_Count < num)
+		uint count = (uint)(*(int*)((IntPtr)_Right + 16)) - _Roff;
+		if (_Count < count)
 		{
-			num = _Count;
+			count = _Count;
 		}
-		char* ptr = (8u <= *(uint*)((IntPtr)_Right + 20)) ? (char*)(*(int*)_Right) : (char*)_Right;
-		return wstring_assign(t, ptr + _Roff, num);
+		char* rightChars = (8u <= *(uint*)((IntPtr)_Right + 20)) ? (char*)(*(int*)_Right) : (char*)_Right;
+		return wstring_assign(t, rightChars + _Roff, count);
 	}
 
 	/// <summary>
@@ -77,21 +77,21 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int wstring_compare(std.wstring* t, uint _Off, uint _N0, char* _Ptr, uint _Count)
 	{
-		uint num = (uint)(*(int*)((IntPtr)t + 16)) - _Off;
-		if (_N0 < num)
+		uint length = (uint)(*(int*)((IntPtr)t + 16)) - _Off;
+		if (_N0 < length)
 		{
-			num = _N0;
+			length = _N0;
 		}
-		char* ptr = ((8u <= *(uint*)((IntPtr)t + 20)) ? (char*)(*(int*)t) : (char*)t) + _Off;
-		uint num2 = (num < _Count) ? num : _Count;
-		for (uint i = 0u; i < num2; i++)
+		char* chars = ((8u <= *(uint*)((IntPtr)t + 20)) ? (char*)(*(int*)t) : (char*)t) + _Off;
+		uint common = (length < _Count) ? length : _Count;
+		for (uint i = 0u; i < common; i++)
 		{
-			if (ptr[i] != _Ptr[i])
+			if (chars[i] != _Ptr[i])
 			{
-				return (ptr[i] < _Ptr[i]) ? -1 : 1;
+				return (chars[i] < _Ptr[i]) ? -1 : 1;
 			}
 		}
-		return (num < _Count) ? -1 : ((num == _Count) ? 0 : 1);
+		return (length < _Count) ? -1 : ((length == _Count) ? 0 : 1);
 	}
 
 	/// <summary>
@@ -101,19 +101,19 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void vector_PathElement_Reserve(std.vector_PathElement* t, uint _Count)
 	{
-		uint num = vector_PathElement_size(t);
-		if (vector_PathElement_capacity(t) < num + _Count)
+		uint size = vector_PathElement_size(t);
+		if (vector_PathElement_capacity(t) < size + _Count)
 		{
-			uint num2 = vector_PathElement_Grow_to(t, num + _Count);
-			_PathElement* ptr = _Allocate_PathElement(num2, null);
-			_PathElement* ptr2 = (_PathElement*)(*(int*)t);
-			_PathElement* ptr3 = (_PathElement*)(*(int*)((IntPtr)t + 4));
-			vector_PathElement_Umove(t, ptr2, ptr3, ptr);
-			vector_PathElement_Destroy(t, ptr2, ptr3);
-			delete(ptr2);
-			*(int*)t = (int)ptr;
-			*(int*)((IntPtr)t + 4) = (int)(ptr + num);
-			*(int*)((IntPtr)t + 8) = (int)(ptr + num2);
+			uint newCapacity = vector_PathElement_Grow_to(t, size + _Count);
+			_PathElement* newFirst = _Allocate_PathElement(newCapacity, null);
+			_PathElement* first = (_PathElement*)(*(int*)t);
+			_PathElement* last = (_PathElement*)(*(int*)((IntPtr)t + 4));
+			vector_PathElement_Umove(t, first, last, newFirst);
+			vector_PathElement_Destroy(t, first, last);
+			delete(first);
+			*(int*)t = (int)newFirst;
+			*(int*)((IntPtr)t + 4) = (int)(newFirst + size);
+			*(int*)((IntPtr)t + 8) = (int)(newFirst + newCapacity);
 		}
 	}
 
@@ -123,22 +123,22 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void vector_wstring_Reserve(std.vector_wstring* t, uint _Count)
 	{
-		uint num = vector_wstring_size(t);
-		if (vector_wstring_capacity(t) < num + _Count)
+		uint size = vector_wstring_size(t);
+		if (vector_wstring_capacity(t) < size + _Count)
 		{
-			uint num2 = vector_wstring_Grow_to(t, num + _Count);
-			std.wstring* ptr = _Allocate_wstring(num2, null);
-			std.wstring* ptr2 = (std.wstring*)(*(int*)t);
-			std.wstring* ptr3 = (std.wstring*)(*(int*)((IntPtr)t + 4));
-			vector_wstring_Umove(t, ptr2, ptr3, ptr);
-			for (std.wstring* ptr4 = ptr2; ptr4 != ptr3; ptr4++)
+			uint newCapacity = vector_wstring_Grow_to(t, size + _Count);
+			std.wstring* newFirst = _Allocate_wstring(newCapacity, null);
+			std.wstring* first = (std.wstring*)(*(int*)t);
+			std.wstring* last = (std.wstring*)(*(int*)((IntPtr)t + 4));
+			vector_wstring_Umove(t, first, last, newFirst);
+			for (std.wstring* item = first; item != last; item++)
 			{
-				_Destroy_wstring(ptr4);
+				_Destroy_wstring(item);
 			}
-			delete(ptr2);
-			*(int*)t = (int)ptr;
-			*(int*)((IntPtr)t + 4) = (int)(ptr + num);
-			*(int*)((IntPtr)t + 8) = (int)(ptr + num2);
+			delete(first);
+			*(int*)t = (int)newFirst;
+			*(int*)((IntPtr)t + 4) = (int)(newFirst + size);
+			*(int*)((IntPtr)t + 8) = (int)(newFirst + newCapacity);
 		}
 	}
 
@@ -220,27 +220,27 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void map_wstring_unchecked_const_iterator_op_Increment(std.map_wstring_unchecked_const_iterator* t)
 	{
-		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)t);
-		if (*(sbyte*)((IntPtr)ptr + 45) != 0)
+		std.map_wstring_nod._Node* node = (std.map_wstring_nod._Node*)(*(int*)t);
+		if (*(sbyte*)((IntPtr)node + 45) != 0)
 		{
 			return;
 		}
-		std.map_wstring_nod._Node* ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8));
-		if (*(sbyte*)((IntPtr)ptr2 + 45) == 0)
+		std.map_wstring_nod._Node* next = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)node + 8));
+		if (*(sbyte*)((IntPtr)next + 45) == 0)
 		{
-			while (*(sbyte*)((IntPtr)(*(int*)ptr2) + 45) == 0)
+			while (*(sbyte*)((IntPtr)(*(int*)next) + 45) == 0)
 			{
-				ptr2 = (std.map_wstring_nod._Node*)(*(int*)ptr2);
+				next = (std.map_wstring_nod._Node*)(*(int*)next);
 			}
 		}
 		else
 		{
-			while (*(sbyte*)((IntPtr)(ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4))) + 45) == 0 && (int)ptr == *(int*)((IntPtr)ptr2 + 8))
+			while (*(sbyte*)((IntPtr)(next = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)node + 4))) + 45) == 0 && (int)node == *(int*)((IntPtr)next + 8))
 			{
-				ptr = ptr2;
+				node = next;
 			}
 		}
-		*(int*)t = (int)ptr2;
+		*(int*)t = (int)next;
 	}
 
 	/// <summary>
@@ -257,32 +257,32 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void map_wstring_unchecked_const_iterator_op_Decrement(std.map_wstring_unchecked_const_iterator* t)
 	{
-		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)t);
-		std.map_wstring_nod._Node* ptr2;
-		if (*(sbyte*)((IntPtr)ptr + 45) != 0)
+		std.map_wstring_nod._Node* node = (std.map_wstring_nod._Node*)(*(int*)t);
+		std.map_wstring_nod._Node* next;
+		if (*(sbyte*)((IntPtr)node + 45) != 0)
 		{
-			ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8));
+			node = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)node + 8));
 		}
-		else if (*(sbyte*)((IntPtr)(ptr2 = (std.map_wstring_nod._Node*)(*(int*)ptr)) + 45) == 0)
+		else if (*(sbyte*)((IntPtr)(next = (std.map_wstring_nod._Node*)(*(int*)node)) + 45) == 0)
 		{
-			ptr = ptr2;
-			while (*(sbyte*)((IntPtr)(*(int*)((IntPtr)ptr + 8)) + 45) == 0)
+			node = next;
+			while (*(sbyte*)((IntPtr)(*(int*)((IntPtr)node + 8)) + 45) == 0)
 			{
-				ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8));
+				node = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)node + 8));
 			}
 		}
 		else
 		{
-			while (*(sbyte*)((IntPtr)(ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4))) + 45) == 0 && (int)ptr == *(int*)ptr2)
+			while (*(sbyte*)((IntPtr)(next = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)node + 4))) + 45) == 0 && (int)node == *(int*)next)
 			{
-				ptr = ptr2;
+				node = next;
 			}
-			if (*(sbyte*)((IntPtr)ptr + 45) == 0)
+			if (*(sbyte*)((IntPtr)node + 45) == 0)
 			{
-				ptr = ptr2;
+				node = next;
 			}
 		}
-		*(int*)t = (int)ptr;
+		*(int*)t = (int)node;
 	}
 
 	/// <summary>
@@ -290,21 +290,21 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.map_wstring_nod._Node* map_wstring_Lbound(std.map_wstring* t, std.wstring* _Keyval)
 	{
-		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)t + 4));
-		std.map_wstring_nod._Node* ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4));
-		while (*(sbyte*)((IntPtr)ptr2 + 45) == 0)
+		std.map_wstring_nod._Node* bound = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)t + 4));
+		std.map_wstring_nod._Node* node = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)bound + 4));
+		while (*(sbyte*)((IntPtr)node + 45) == 0)
 		{
-			if (op_LessThan_wstring(map_wstring_Key(ptr2), _Keyval))
+			if (op_LessThan_wstring(map_wstring_Key(node), _Keyval))
 			{
-				ptr2 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr2 + 8));
+				node = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)node + 8));
 			}
 			else
 			{
-				ptr = ptr2;
-				ptr2 = (std.map_wstring_nod._Node*)(*(int*)ptr2);
+				bound = node;
+				node = (std.map_wstring_nod._Node*)(*(int*)node);
 			}
 		}
-		return ptr;
+		return bound;
 	}
 
 	/// <summary>
@@ -312,16 +312,16 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.map_wstring_nod._Node* map_wstring_val_Buynode(std.map_wstring_val* t, std.map_pair* _Val)
 	{
-		std.map_wstring_nod._Node* ptr = _Allocate_map_wstring_node(1u, null);
-		int num = *(int*)((IntPtr)t + 4);
-		*(int*)ptr = num;
-		*(int*)((IntPtr)ptr + 4) = num;
-		*(int*)((IntPtr)ptr + 8) = num;
-		_Cons_val_wstring(null, map_wstring_Key(ptr), (std.wstring*)_Val);
-		*(int*)((IntPtr)ptr + 40) = *(int*)((IntPtr)_Val + 28);
-		*(sbyte*)((IntPtr)ptr + 44) = 0;
-		*(sbyte*)((IntPtr)ptr + 45) = 0;
-		return ptr;
+		std.map_wstring_nod._Node* node = _Allocate_map_wstring_node(1u, null);
+		int head = *(int*)((IntPtr)t + 4);
+		*(int*)node = head;
+		*(int*)((IntPtr)node + 4) = head;
+		*(int*)((IntPtr)node + 8) = head;
+		_Cons_val_wstring(null, map_wstring_Key(node), (std.wstring*)_Val);
+		*(int*)((IntPtr)node + 40) = *(int*)((IntPtr)_Val + 28);
+		*(sbyte*)((IntPtr)node + 44) = 0;
+		*(sbyte*)((IntPtr)node + 45) = 0;
+		return node;
 	}
 
 	/// <summary>
@@ -331,52 +331,52 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.map_wstring_iterator* map_wstring_Insert_node(std.map_wstring* t, std.map_wstring_iterator* result, std.map_wstring_const_iterator _Where, std.map_wstring_nod._Node* _Node)
 	{
-		std.map_wstring_nod._Node* ptr = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)t + 4));
-		std.map_wstring_nod._Node* ptr2 = ptr;
-		std.map_wstring_nod._Node* ptr3 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 4));
-		bool flag = true;
-		while (*(sbyte*)((IntPtr)ptr3 + 45) == 0)
+		std.map_wstring_nod._Node* head = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)t + 4));
+		std.map_wstring_nod._Node* parent = head;
+		std.map_wstring_nod._Node* node = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)head + 4));
+		bool addLeft = true;
+		while (*(sbyte*)((IntPtr)node + 45) == 0)
 		{
-			ptr2 = ptr3;
-			if (op_LessThan_wstring(map_wstring_Key(_Node), map_wstring_Key(ptr3)))
+			parent = node;
+			if (op_LessThan_wstring(map_wstring_Key(_Node), map_wstring_Key(node)))
 			{
-				flag = true;
-				ptr3 = (std.map_wstring_nod._Node*)(*(int*)ptr3);
+				addLeft = true;
+				node = (std.map_wstring_nod._Node*)(*(int*)node);
 			}
-			else if (op_LessThan_wstring(map_wstring_Key(ptr3), map_wstring_Key(_Node)))
+			else if (op_LessThan_wstring(map_wstring_Key(node), map_wstring_Key(_Node)))
 			{
-				flag = false;
-				ptr3 = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr3 + 8));
+				addLeft = false;
+				node = (std.map_wstring_nod._Node*)(*(int*)((IntPtr)node + 8));
 			}
 			else
 			{
 				allocator_map_pair_destroy(null, map_wstring_Myval(_Node));
 				allocator_map_wstring_node_deallocate(null, _Node, 1u);
-				*(int*)result = (int)ptr3;
+				*(int*)result = (int)node;
 				return result;
 			}
 		}
-		*(int*)((IntPtr)_Node + 4) = (int)ptr2;
-		if (ptr2 == ptr)
+		*(int*)((IntPtr)_Node + 4) = (int)parent;
+		if (parent == head)
 		{
-			*(int*)ptr = (int)_Node;
-			*(int*)((IntPtr)ptr + 4) = (int)_Node;
-			*(int*)((IntPtr)ptr + 8) = (int)_Node;
+			*(int*)head = (int)_Node;
+			*(int*)((IntPtr)head + 4) = (int)_Node;
+			*(int*)((IntPtr)head + 8) = (int)_Node;
 		}
-		else if (flag)
+		else if (addLeft)
 		{
-			*(int*)ptr2 = (int)_Node;
-			if ((int)ptr2 == *(int*)ptr)
+			*(int*)parent = (int)_Node;
+			if ((int)parent == *(int*)head)
 			{
-				*(int*)ptr = (int)_Node;
+				*(int*)head = (int)_Node;
 			}
 		}
 		else
 		{
-			*(int*)((IntPtr)ptr2 + 8) = (int)_Node;
-			if ((int)ptr2 == *(int*)((IntPtr)ptr + 8))
+			*(int*)((IntPtr)parent + 8) = (int)_Node;
+			if ((int)parent == *(int*)((IntPtr)head + 8))
 			{
-				*(int*)((IntPtr)ptr + 8) = (int)_Node;
+				*(int*)((IntPtr)head + 8) = (int)_Node;
 			}
 		}
 		*(int*)((IntPtr)t + 8) = *(int*)((IntPtr)t + 8) + 1;

@@ -33,8 +33,8 @@ internal partial class Module1
 		// Uses memmove so overlapping ranges copy correctly. The byte count is the distance
 		// rounded down to whole 4-byte entries. Example: 3 entries give 12 bytes, and the return
 		// is _Dest plus 12 bytes.
-		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
-		return (FLATENTRY**)((byte*)memmove(_Dest, _First, num) + (int)num);
+		uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		return (FLATENTRY**)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
 	}
 
 	internal static unsafe void allocator_wstring_destroy(std.allocator_wstring* t, std.wstring* _Ptr)
@@ -101,19 +101,19 @@ internal partial class Module1
 		*(int*)((IntPtr)t + 20) = 7;
 		*(int*)((IntPtr)t + 16) = 0;
 		*(short*)t = 0;
-		char* ptr = _Ptr;
+		char* end = _Ptr;
 		if (*(short*)_Ptr != 0)
 		{
 			do
 			{
-				ptr++;
+				end++;
 			}
-			while (*(short*)ptr != 0);
+			while (*(short*)end != 0);
 		}
 		// The length in characters is the byte distance halved. An empty input gives length 0 and
 		// an empty string.
-		uint num = (uint)(((byte*)ptr - (byte*)_Ptr) >> 1);
-		wstring_assign(t, _Ptr, num);
+		uint length = (uint)(((byte*)end - (byte*)_Ptr) >> 1);
+		wstring_assign(t, _Ptr, length);
 		return t;
 	}
 
@@ -140,12 +140,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void OLMEmailMessagePtr_dtor(Module1.OLMEmailMessagePtr* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0u)
+		uint address = (uint)(*(int*)t);
+		if (address != 0u)
 		{
-			OLMEmailMessage* ptr = (OLMEmailMessage*)num;
-			OLMEmailMessage_dtor(ptr);
-			delete(ptr);
+			OLMEmailMessage* message = (OLMEmailMessage*)address;
+			OLMEmailMessage_dtor(message);
+			delete(message);
 		}
 	}
 
@@ -160,12 +160,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void OLMContactPtr_dtor(Module1.OLMContactPtr* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0u)
+		uint address = (uint)(*(int*)t);
+		if (address != 0u)
 		{
-			OLMContact* ptr = (OLMContact*)num;
-			OLMContact_dtor(ptr);
-			delete(ptr);
+			OLMContact* contact = (OLMContact*)address;
+			OLMContact_dtor(contact);
+			delete(contact);
 		}
 	}
 
@@ -180,12 +180,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void OLMAppointmentPtr_dtor(Module1.OLMAppointmentPtr* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0u)
+		uint address = (uint)(*(int*)t);
+		if (address != 0u)
 		{
-			OLMAppointment* ptr = (OLMAppointment*)num;
-			OLMAppointment_dtor(ptr);
-			delete(ptr);
+			OLMAppointment* appointment = (OLMAppointment*)address;
+			OLMAppointment_dtor(appointment);
+			delete(appointment);
 		}
 	}
 
@@ -253,80 +253,80 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void vector_PathElement_push_back(std.vector_PathElement* t, _PathElement* _Val)
 	{
-		uint num = (uint)(*(int*)((IntPtr)t + 4));
-		bool flag;
+		uint last = (uint)(*(int*)((IntPtr)t + 4));
+		bool inside;
 		// The value to append may live inside this list. Its index is taken before growing, because
 		// vector_PathElement_Reserve may move the storage, and the pointer is rebuilt from that index
 		// afterwards.
-		if (!((uint)_Val >= num) && (uint)(*(int*)t) <= (uint)_Val)
+		if (!((uint)_Val >= last) && (uint)(*(int*)t) <= (uint)_Val)
 		{
-			flag = true;
+			inside = true;
 		}
 		else
 		{
-			flag = false;
+			inside = false;
 		}
-		if (flag)
+		if (inside)
 		{
-			int num2 = (int)((uint)_Val - (uint)(*(int*)t)) >> 5;
+			int index = (int)((uint)_Val - (uint)(*(int*)t)) >> 5;
 			// Growth happens only when last has reached end, meaning no spare slot is left.
-			if (num == (uint)(*(int*)((IntPtr)t + 8)))
+			if (last == (uint)(*(int*)((IntPtr)t + 8)))
 			{
 				vector_PathElement_Reserve(t, 1u);
 			}
-			_PathElement* ptr = (_PathElement*)(num2 * 32 + *(int*)t);
-			_PathElement* ptr2 = (_PathElement*)(*(int*)((IntPtr)t + 4));
-			_PathElement* ptr3 = ptr2;
-			bool flag2 = false;
+			_PathElement* value = (_PathElement*)(index * 32 + *(int*)t);
+			_PathElement* insideSlot = (_PathElement*)(*(int*)((IntPtr)t + 4));
+			_PathElement* insideSlotCopy = insideSlot;
+			bool insideCopied = false;
 			// Copies into the slot just past the last item. The last pointer moves on by 32 only
 			// after the copy returns, so a throwing copy leaves the count unchanged.
 			try
 			{
-				if (ptr2 == null)
+				if (insideSlot == null)
 				{
-					flag2 = true;
+					insideCopied = true;
 				}
 				else
 				{
-					_PathElement_ctor(ptr2, ptr);
-					flag2 = true;
+					_PathElement_ctor(insideSlot, value);
+					insideCopied = true;
 				}
 			}
 			finally
 			{
 				// Reached only when _PathElement_ctor threw.
-				if (!flag2)
+				if (!insideCopied)
 				{
-					delete(ptr3, ptr2);
+					delete(insideSlotCopy, insideSlot);
 				}
 			}
 			*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 32;
 			return;
 		}
-		if (num == (uint)(*(int*)((IntPtr)t + 8)))
+		if (last == (uint)(*(int*)((IntPtr)t + 8)))
 		{
 			vector_PathElement_Reserve(t, 1u);
 		}
-		void* ptr4 = (void*)(*(int*)((IntPtr)t + 4));
-		_PathElement* ptr5 = (_PathElement*)ptr4;
-		bool flag3 = false;
+		void* slot = (void*)(*(int*)((IntPtr)t + 4));
+		_PathElement* slotCopy = (_PathElement*)slot;
+		bool copied = false;
 		try
 		{
-			if (ptr4 == null)
+			if (slot == null)
 			{
-				flag3 = true;
+				copied = true;
 			}
 			else
 			{
-				_PathElement_ctor((_PathElement*)ptr4, _Val);
-				flag3 = true;
+				_PathElement_ctor((_PathElement*)slot, _Val);
+				copied = true;
 			}
 		}
 		finally
 		{
-			if (!flag3)
+			if (!copied)
 			{
-				delete(ptr5, ptr4);
+				delete(slotCopy, slot);
 			}
 		}
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 32;
@@ -384,82 +384,82 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void vector_wstring_push_back(std.vector_wstring* t, std.wstring* _Val)
 	{
-		uint num = (uint)(*(int*)((IntPtr)t + 4));
-		bool flag;
-		if (!((uint)_Val >= num) && (uint)(*(int*)t) <= (uint)_Val)
+		uint last = (uint)(*(int*)((IntPtr)t + 4));
+		bool inside;
+		if (!((uint)_Val >= last) && (uint)(*(int*)t) <= (uint)_Val)
 		{
-			flag = true;
+			inside = true;
 		}
 		else
 		{
-			flag = false;
+			inside = false;
 		}
-		if (flag)
+		if (inside)
 		{
 			// Elements are 28 bytes, so the index is the byte distance divided by 28.
-			nint num2 = ((nint)_Val - (nint)(void*)(*(int*)t)) / 28;
-			if (num == (uint)(*(int*)((IntPtr)t + 8)))
+			nint index = ((nint)_Val - (nint)(void*)(*(int*)t)) / 28;
+			if (last == (uint)(*(int*)((IntPtr)t + 8)))
 			{
 				vector_wstring_Reserve(t, 1u);
 			}
-			std.wstring* ptr = (std.wstring*)(num2 * 28 + (nint)(*(int*)t));
-			std.wstring* ptr2 = *(std.wstring**)((IntPtr)t + 4);
-			std.wstring* ptr3 = ptr2;
-			bool flag2 = false;
+			std.wstring* value = (std.wstring*)(index * 28 + (nint)(*(int*)t));
+			std.wstring* insideSlot = *(std.wstring**)((IntPtr)t + 4);
+			std.wstring* insideSlotCopy = insideSlot;
+			bool insideCopied = false;
 			try
 			{
-				if (ptr2 == null)
+				if (insideSlot == null)
 				{
-					flag2 = true;
+					insideCopied = true;
 				}
 				else
 				{
-					*(int*)((IntPtr)ptr2 + 20) = 7;
-					*(int*)((IntPtr)ptr2 + 16) = 0;
-					*(short*)ptr2 = 0;
+					*(int*)((IntPtr)insideSlot + 20) = 7;
+					*(int*)((IntPtr)insideSlot + 16) = 0;
+					*(short*)insideSlot = 0;
 					// The slot is first set up as an empty inline string so wstring_assign can assign into
 					// it. 0 and uint.MaxValue copy the whole source.
-					wstring_assign(ptr2, ptr, 0u, uint.MaxValue);
-					flag2 = true;
+					wstring_assign(insideSlot, value, 0u, uint.MaxValue);
+					insideCopied = true;
 				}
 			}
 			finally
 			{
-				if (!flag2)
+				if (!insideCopied)
 				{
-					delete(ptr3, ptr2);
+					delete(insideSlotCopy, insideSlot);
 				}
 			}
 			*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 28;
 			return;
 		}
-		if (num == (uint)(*(int*)((IntPtr)t + 8)))
+		if (last == (uint)(*(int*)((IntPtr)t + 8)))
 		{
 			vector_wstring_Reserve(t, 1u);
 		}
-		void* ptr4 = (void*)(*(int*)((IntPtr)t + 4));
-		std.wstring* ptr5 = (std.wstring*)ptr4;
-		bool flag3 = false;
+		void* slot = (void*)(*(int*)((IntPtr)t + 4));
+		std.wstring* slotCopy = (std.wstring*)slot;
+		bool copied = false;
 		try
 		{
-			if (ptr4 == null)
+			if (slot == null)
 			{
-				flag3 = true;
+				copied = true;
 			}
 			else
 			{
-				*(int*)((IntPtr)ptr4 + 20) = 7;
-				*(int*)((IntPtr)ptr4 + 16) = 0;
-				*(short*)ptr4 = 0;
-				wstring_assign((std.wstring*)ptr4, _Val, 0u, uint.MaxValue);
-				flag3 = true;
+				*(int*)((IntPtr)slot + 20) = 7;
+				*(int*)((IntPtr)slot + 16) = 0;
+				*(short*)slot = 0;
+				wstring_assign((std.wstring*)slot, _Val, 0u, uint.MaxValue);
+				copied = true;
 			}
 		}
 		finally
 		{
-			if (!flag3)
+			if (!copied)
 			{
-				delete(ptr5, ptr4);
+				delete(slotCopy, slot);
 			}
 		}
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)t + 4) + 28;
@@ -487,24 +487,24 @@ internal partial class Module1
 
 	internal static unsafe void map_pair_dtor(std.map_pair* t)
 	{
-		std.map_pair* ptr = (std.map_pair*)((IntPtr)t + 20);
-		if (8u <= *(uint*)ptr)
+		std.map_pair* capacity = (std.map_pair*)((IntPtr)t + 20);
+		if (8u <= *(uint*)capacity)
 		{
 			delete((void*)(*(int*)t));
 		}
-		*(int*)ptr = 7;
+		*(int*)capacity = 7;
 		*(int*)((IntPtr)t + 16) = 0;
 		*(short*)t = 0;
 	}
 
 	internal static unsafe void ie_dtor(std.ie* t)
 	{
-		std.ie* ptr = (std.ie*)((IntPtr)t + 20);
-		if (8u <= *(uint*)ptr)
+		std.ie* capacity = (std.ie*)((IntPtr)t + 20);
+		if (8u <= *(uint*)capacity)
 		{
 			delete((void*)(*(int*)t));
 		}
-		*(int*)ptr = 7;
+		*(int*)capacity = 7;
 		*(int*)((IntPtr)t + 16) = 0;
 		*(short*)t = 0;
 	}
@@ -531,19 +531,19 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool less_wstring_op_FunctionCall(std.less_wstring* t, std.wstring* _Left, std.wstring* _Right)
 	{
-		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
-		char* ptr;
+		uint rightLength = (uint)(*(int*)((IntPtr)_Right + 16));
+		char* rightChars;
 		// _Right's characters come from the heap pointer when its capacity is 8 or more, otherwise
 		// from its inline buffer.
 		if (8u <= *(uint*)((IntPtr)_Right + 20))
 		{
-			ptr = (char*)(*(int*)_Right);
+			rightChars = (char*)(*(int*)_Right);
 		}
 		else
 		{
-			ptr = (char*)_Right;
+			rightChars = (char*)_Right;
 		}
-		return wstring_compare(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), ptr, num) < 0;
+		return wstring_compare(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), rightChars, rightLength) < 0;
 	}
 
 	internal static unsafe std.map_wstring_iterator* map_wstring_lower_bound(std.map_wstring* t, std.map_wstring_iterator* result, std.wstring* _Keyval)
@@ -737,26 +737,26 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint vector_PathElement_Grow_to(std.vector_PathElement* t, uint _Count)
 	{
-		uint num = (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) >> 5;
-		uint num2 = num >> 1;
-		uint num3;
+		uint capacity = (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) >> 5;
+		uint half = capacity >> 1;
+		uint grown;
 		// Grows by half the current capacity unless that would pass 134217727, the largest count
 		// of 32-byte items whose size fits in 32 bits (0xFFFFFFFF / 32). In that case only _Count
 		// is used. Example: capacity 10 and _Count 11 give 15; capacity 0 and _Count 1 give 1.
-		if (134217727u - num2 < num)
+		if (134217727u - half < capacity)
 		{
-			num3 = 0u;
+			grown = 0u;
 		}
 		else
 		{
-			num3 = num2 + num;
+			grown = half + capacity;
 		}
-		uint num4 = num3;
-		if (num3 < _Count)
+		uint newCapacity = grown;
+		if (grown < _Count)
 		{
-			num4 = _Count;
+			newCapacity = _Count;
 		}
-		return num4;
+		return newCapacity;
 	}
 
 	internal static unsafe std.map_wstring_const_iterator* map_wstring_const_iterator_ctor(std.map_wstring_const_iterator* t, std.map_wstring_nod._Node* _Pnode, std.map_wstring_val* _Plist)
@@ -804,25 +804,25 @@ internal partial class Module1
 
 	internal static unsafe uint vector_wstring_Grow_to(std.vector_wstring* t, uint _Count)
 	{
-		uint num = (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) / 28u;
-		uint num2 = num >> 1;
-		uint num3;
+		uint capacity = (uint)(*(int*)((IntPtr)t + 8) - *(int*)t) / 28u;
+		uint half = capacity >> 1;
+		uint grown;
 		// Same rule for 28-byte strings, where 153391689 is 0xFFFFFFFF / 28 rounded down. Example:
 		// capacity 4 and _Count 5 give 6.
-		if (153391689u - num2 < num)
+		if (153391689u - half < capacity)
 		{
-			num3 = 0u;
+			grown = 0u;
 		}
 		else
 		{
-			num3 = num2 + num;
+			grown = half + capacity;
 		}
-		uint num4 = num3;
-		if (num3 < _Count)
+		uint newCapacity = grown;
+		if (grown < _Count)
 		{
-			num4 = _Count;
+			newCapacity = _Count;
 		}
-		return num4;
+		return newCapacity;
 	}
 
 	internal static unsafe std.vector_wstring_const_iterator* vector_wstring_const_iterator_ctor(std.vector_wstring_const_iterator* t, std.wstring* _Parg, std._Container_base0* _Pvector)
@@ -939,13 +939,13 @@ internal partial class Module1
 	{
 		if (_First != _Last)
 		{
-			_PathElement* ptr = _First;
+			_PathElement* item = _First;
 			do
 			{
-				_PathElement_dtor(ptr);
-				ptr++;
+				_PathElement_dtor(item);
+				item++;
 			}
-			while (ptr != _Last);
+			while (item != _Last);
 		}
 	}
 
@@ -1000,28 +1000,28 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void multimap_wstring_Erase(std.multimap_wstring* t, std.multimap_wstring_nod._Node* _Rootnode)
 	{
-		std.multimap_wstring_nod._Node* ptr = _Rootnode;
+		std.multimap_wstring_nod._Node* next = _Rootnode;
 		if (*(sbyte*)((IntPtr)_Rootnode + 45) == 0)
 		{
 			do
 			{
-				multimap_wstring_Erase(t, (std.multimap_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8)));
+				multimap_wstring_Erase(t, (std.multimap_wstring_nod._Node*)(*(int*)((IntPtr)next + 8)));
 				// The next node is read before this node is deleted.
-				ptr = (std.multimap_wstring_nod._Node*)(*(int*)ptr);
+				next = (std.multimap_wstring_nod._Node*)(*(int*)next);
 				// The node's string value at offset 12 is reset before the node's memory goes.
-				std.map_pair* ptr2 = (std.map_pair*)((IntPtr)_Rootnode + 12);
-				std.map_pair* ptr3 = (std.map_pair*)((IntPtr)ptr2 + 20);
-				if (8u <= *(uint*)ptr3)
+				std.map_pair* value = (std.map_pair*)((IntPtr)_Rootnode + 12);
+				std.map_pair* capacity = (std.map_pair*)((IntPtr)value + 20);
+				if (8u <= *(uint*)capacity)
 				{
-					delete((void*)(*(int*)ptr2));
+					delete((void*)(*(int*)value));
 				}
-				*(int*)ptr3 = 7;
-				*(int*)((IntPtr)ptr2 + 16) = 0;
-				*(short*)ptr2 = 0;
+				*(int*)capacity = 7;
+				*(int*)((IntPtr)value + 16) = 0;
+				*(short*)value = 0;
 				delete(_Rootnode);
-				_Rootnode = ptr;
+				_Rootnode = next;
 			}
-			while (*(sbyte*)((IntPtr)ptr + 45) == 0);
+			while (*(sbyte*)((IntPtr)next + 45) == 0);
 		}
 	}
 
@@ -1045,26 +1045,26 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void map_wstring_Erase(std.map_wstring* t, std.map_wstring_nod._Node* _Rootnode)
 	{
-		std.map_wstring_nod._Node* ptr = _Rootnode;
+		std.map_wstring_nod._Node* next = _Rootnode;
 		if (*(sbyte*)((IntPtr)_Rootnode + 45) == 0)
 		{
 			do
 			{
-				map_wstring_Erase(t, (std.map_wstring_nod._Node*)(*(int*)((IntPtr)ptr + 8)));
-				ptr = (std.map_wstring_nod._Node*)(*(int*)ptr);
-				std.map_pair* ptr2 = (std.map_pair*)((IntPtr)_Rootnode + 12);
-				std.map_pair* ptr3 = (std.map_pair*)((IntPtr)ptr2 + 20);
-				if (8u <= *(uint*)ptr3)
+				map_wstring_Erase(t, (std.map_wstring_nod._Node*)(*(int*)((IntPtr)next + 8)));
+				next = (std.map_wstring_nod._Node*)(*(int*)next);
+				std.map_pair* value = (std.map_pair*)((IntPtr)_Rootnode + 12);
+				std.map_pair* capacity = (std.map_pair*)((IntPtr)value + 20);
+				if (8u <= *(uint*)capacity)
 				{
-					delete((void*)(*(int*)ptr2));
+					delete((void*)(*(int*)value));
 				}
-				*(int*)ptr3 = 7;
-				*(int*)((IntPtr)ptr2 + 16) = 0;
-				*(short*)ptr2 = 0;
+				*(int*)capacity = 7;
+				*(int*)((IntPtr)value + 16) = 0;
+				*(short*)value = 0;
 				delete(_Rootnode);
-				_Rootnode = ptr;
+				_Rootnode = next;
 			}
-			while (*(sbyte*)((IntPtr)ptr + 45) == 0);
+			while (*(sbyte*)((IntPtr)next + 45) == 0);
 		}
 	}
 
@@ -1110,51 +1110,51 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void _Cons_val_PathElement_rvalue(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
 	{
-		_PathElement* ptr = _Pdest;
-		bool flag = false;
+		_PathElement* slotCopy = _Pdest;
+		bool copied = false;
 		try
 		{
 			if (_Pdest == null)
 			{
-				flag = true;
+				copied = true;
 			}
 			else
 			{
 				_PathElement_ctor(_Pdest, _Src);
-				flag = true;
+				copied = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!copied)
 			{
-				delete(ptr, _Pdest);
+				delete(slotCopy, _Pdest);
 			}
 		}
 	}
 
 	internal static unsafe void _Cons_val_PathElement(std.allocator_PathElement* _Alval, _PathElement* _Pdest, _PathElement* _Src)
 	{
-		void* ptr = _Pdest;
-		_PathElement* ptr2 = _Pdest;
-		bool flag = false;
+		void* slot = _Pdest;
+		_PathElement* slotCopy = _Pdest;
+		bool copied = false;
 		try
 		{
 			if (_Pdest == null)
 			{
-				flag = true;
+				copied = true;
 			}
 			else
 			{
 				_PathElement_ctor(_Pdest, _Src);
-				flag = true;
+				copied = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!copied)
 			{
-				delete(ptr2, ptr);
+				delete(slotCopy, slot);
 			}
 		}
 	}
@@ -1170,13 +1170,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void _Cons_val_wstring(std.allocator_wstring* _Alval, std.wstring* _Pdest, std.wstring* _Src)
 	{
-		std.wstring* ptr = _Pdest;
-		bool flag = false;
+		std.wstring* slotCopy = _Pdest;
+		bool copied = false;
 		try
 		{
 			if (_Pdest == null)
 			{
-				flag = true;
+				copied = true;
 			}
 			else
 			{
@@ -1184,14 +1184,14 @@ internal partial class Module1
 				*(int*)((IntPtr)_Pdest + 16) = 0;
 				*(short*)_Pdest = 0;
 				wstring_assign(_Pdest, _Src, 0u, uint.MaxValue);
-				flag = true;
+				copied = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!copied)
 			{
-				delete(ptr, _Pdest);
+				delete(slotCopy, _Pdest);
 			}
 		}
 	}
@@ -1199,17 +1199,17 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool op_LessThan_wstring(std.wstring* _Left, std.wstring* _Right)
 	{
-		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
-		char* ptr;
+		uint rightLength = (uint)(*(int*)((IntPtr)_Right + 16));
+		char* rightChars;
 		if (8u <= *(uint*)((IntPtr)_Right + 20))
 		{
-			ptr = (char*)(*(int*)_Right);
+			rightChars = (char*)(*(int*)_Right);
 		}
 		else
 		{
-			ptr = (char*)_Right;
+			rightChars = (char*)_Right;
 		}
-		return wstring_compare(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), ptr, num) < 0;
+		return wstring_compare(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), rightChars, rightLength) < 0;
 	}
 
 	internal static unsafe std.wstring* _Kfn_map_pair(std.map_pair* _Val)
@@ -1241,12 +1241,12 @@ internal partial class Module1
 
 	internal static unsafe void _Dest_val_map_pair(std.allocator_map_pair* _Alval, std.map_pair* _Pdest)
 	{
-		std.map_pair* ptr = (std.map_pair*)((IntPtr)_Pdest + 20);
-		if (8u <= *(uint*)ptr)
+		std.map_pair* capacity = (std.map_pair*)((IntPtr)_Pdest + 20);
+		if (8u <= *(uint*)capacity)
 		{
 			delete((void*)(*(int*)_Pdest));
 		}
-		*(int*)ptr = 7;
+		*(int*)capacity = 7;
 		*(int*)((IntPtr)_Pdest + 16) = 0;
 		*(short*)_Pdest = 0;
 	}
@@ -1265,13 +1265,13 @@ internal partial class Module1
 	{
 		if (_First != _Last)
 		{
-			_PathElement* ptr = _First;
+			_PathElement* item = _First;
 			do
 			{
-				_PathElement_dtor(ptr);
-				ptr++;
+				_PathElement_dtor(item);
+				item++;
 			}
-			while (ptr != _Last);
+			while (item != _Last);
 		}
 	}
 
@@ -1280,53 +1280,53 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int wstring_compare(std.wstring* t, std.wstring* _Right)
 	{
-		uint num = (uint)(*(int*)((IntPtr)_Right + 16));
-		char* ptr;
+		uint rightLength = (uint)(*(int*)((IntPtr)_Right + 16));
+		char* rightChars;
 		if (8u <= *(uint*)((IntPtr)_Right + 20))
 		{
-			ptr = (char*)(*(int*)_Right);
+			rightChars = (char*)(*(int*)_Right);
 		}
 		else
 		{
-			ptr = (char*)_Right;
+			rightChars = (char*)_Right;
 		}
-		return wstring_compare(t, 0u, (uint)(*(int*)((IntPtr)t + 16)), ptr, num);
+		return wstring_compare(t, 0u, (uint)(*(int*)((IntPtr)t + 16)), rightChars, rightLength);
 	}
 
 	internal static unsafe void allocator_map_pair_destroy(std.allocator_map_pair* t, std.map_pair* _Ptr)
 	{
-		std.map_pair* ptr = (std.map_pair*)((IntPtr)_Ptr + 20);
-		if (8u <= *(uint*)ptr)
+		std.map_pair* capacity = (std.map_pair*)((IntPtr)_Ptr + 20);
+		if (8u <= *(uint*)capacity)
 		{
 			delete((void*)(*(int*)_Ptr));
 		}
-		*(int*)ptr = 7;
+		*(int*)capacity = 7;
 		*(int*)((IntPtr)_Ptr + 16) = 0;
 		*(short*)_Ptr = 0;
 	}
 
 	internal static unsafe void allocator_PathElement_construct(std.allocator_PathElement* t, _PathElement* _Ptr, _PathElement* _Val)
 	{
-		void* ptr = _Ptr;
-		_PathElement* ptr2 = _Ptr;
-		bool flag = false;
+		void* slot = _Ptr;
+		_PathElement* slotCopy = _Ptr;
+		bool copied = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				copied = true;
 			}
 			else
 			{
 				_PathElement_ctor(_Ptr, _Val);
-				flag = true;
+				copied = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!copied)
 			{
-				delete(ptr2, ptr);
+				delete(slotCopy, slot);
 			}
 		}
 	}
