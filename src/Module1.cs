@@ -397,7 +397,7 @@ internal partial class Module1
 		if (inside)
 		{
 			// Elements are 28 bytes, so the index is the byte distance divided by 28.
-			nint index = ((nint)_Val - (nint)(void*)(*(int*)t)) / 28;
+			nint index = ((nint)_Val - (nint)(*(int*)t)) / 28;
 			if (last == (uint)(*(int*)((IntPtr)t + 8)))
 			{
 				vector_wstring_Reserve(t, 1u);
